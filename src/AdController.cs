@@ -28,7 +28,7 @@ public class AdController : MonoBehaviour
 	{
 		if (NSDK.isNsdkInit)
 		{
-			JsonData jsonData = JsonMapper.ToObject(NAZARASDK.AppConfig.getGameConfigString());
+			JsonData jsonData = JsonMapper.ToObject(SydaTec.NAZARASDK.AppConfig.getGameConfigString());
 			overIntervalForInterstitialCT = int.Parse(jsonData["overIntervalForInterstitialCT"].ToString());
 			Debug.LogWarning("Taking value from game config - " + overIntervalForInterstitialCT);
 			int count = jsonData["ads_sequence"].Count;

@@ -486,7 +486,7 @@ public class ArcadeGameManager : MonoBehaviour
 
 	private void Start()
 	{
-		if (SuperGameManager.instance.currentGame == SuperGameManager.ActiveGame.CLRC)
+		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.CLRC)
 		{
 			setupGame();
 			updateOverChangeScoreBoard();
@@ -891,7 +891,7 @@ public class ArcadeGameManager : MonoBehaviour
 				InAudio.Play(base.gameObject, shot1);
 				eachBallRunAdd = 1;
 			}
-			else if (StaticStates.myShotTime == StaticStates.ShotTime.NONE)
+			else if (StaticStates.myShotTime == StaticStates.ShotTime.NOT_ATTEMPTED)
 			{
 				eachBallRunAdd = 0;
 				Debug.Break();
@@ -1045,7 +1045,7 @@ public class ArcadeGameManager : MonoBehaviour
 			resetMultiplierFlags();
 			formFillAmount = formControl.formChange(-0.2f);
 		}
-		else if (StaticStates.myShotTime == StaticStates.ShotTime.NONE)
+		else if (StaticStates.myShotTime == StaticStates.ShotTime.NOT_ATTEMPTED)
 		{
 			resetMultiplierFlags();
 			formFillAmount = formControl.formChange(-0.3f);

@@ -792,7 +792,7 @@ public class BatsmanController : MonoBehaviour {
         // no branch of their own and end in the final else as VERY_LATE.
         if (FullGameManager.instance.gameTestingMode == FullGameManager.GameTestingMode.VIRAT_MODE) {
             StaticStates.myShotTime = StaticStates.ShotTime.FOUR;
-        } else if (FullGameManager.instance.gameTestingMode == FullGameManager.GameTestingMode.NONE && timingTesting) {
+        } else if (FullGameManager.instance.gameTestingMode == FullGameManager.GameTestingMode.NO_TESTING && timingTesting) {
             if (myTestingShotTime == TestingShotTime.VERY_EARLY) {
                 StaticStates.myShotTime = StaticStates.ShotTime.VERY_EARLY_MISS;
             } else if (myTestingShotTime == TestingShotTime.SIX) {
@@ -1031,7 +1031,7 @@ public class BatsmanController : MonoBehaviour {
         StaticStates.myShotTime = StaticStates.ShotTime.NOT_ATTEMPTED;
 
         // Test shots are used only when the testing mode is NONE.
-        if ((FullGameManager.instance.gameTestingMode == FullGameManager.GameTestingMode.NONE)
+        if ((FullGameManager.instance.gameTestingMode == FullGameManager.GameTestingMode.NO_TESTING)
             && shotTesting) {
             setupTestShots();
         } else {

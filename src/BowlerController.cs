@@ -379,7 +379,7 @@ public class BowlerController : MonoBehaviour {
 		// Pace run-ups play at 0.8 speed in a quick game while oversCompleted is 3 or less, and in
 		// career levels up to 5. Spin and later play use full speed. pause saves this value for
 		// resume.
-		if (SuperGameManager.instance.currentGame ==SuperGameManager.GameModes.QUICK_GAME && FullGameManager.instance.oversCompleted <=3 && !spinBowler) {
+		if (SuperGameManager.instance.currentGame ==SuperGameManager.GameModes.REWARDS_MODE && FullGameManager.instance.oversCompleted <=3 && !spinBowler) {
 			anim.speed = 0.80f;
 		} else if (SuperGameManager.instance.currentGame ==SuperGameManager.GameModes.CAREER_MODE && FullGameManager.instance.gameLevel.levelNumber <=5 && !spinBowler) {
 			anim.speed = 0.80f;

@@ -1553,7 +1553,7 @@ public class BowlerDeliveriesV2 : MonoBehaviour
                 return sample;
             }
         }
-		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.QUICK_PLAY)
+		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
 		{
 			// Level rises with team runs, but 211 to 230 drops back to level 0. Above 230 it is an
 			// even split between 5 and 4. Level 3 is never returned here.
@@ -1711,7 +1711,7 @@ public class BowlerDeliveriesV2 : MonoBehaviour
 			// list, any other value gets the other.
 			selectedDeliveryNumber = levelOneDeliveries[ballNumber];
 		}
-        else if((SuperGameManager.instance.currentGame == SuperGameManager.GameModes.QUICK_PLAY) && (PlayerManager.instance.saveObject.rewardModeSessionNumber == 1) && (FullGameManager.instance.oversCompleted <= 3)) {
+        else if((SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE) && (PlayerManager.instance.saveObject.rewardModeSessionNumber == 1) && (FullGameManager.instance.oversCompleted <= 3)) {
 			List<int> levelOneDeliveries;
             if(FullGameManager.instance.currentBowler == "F") {
                 levelOneDeliveries = new List<int>();

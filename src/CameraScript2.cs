@@ -160,7 +160,7 @@ public class CameraScript2 : MonoBehaviour
 	public void camera1 (){
 		// Fast bowlers get the slower intro time in the first overs of a single match or in early
 		// career levels. Spin bowlers always get 1.6 s.
-		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.SINGLE_MATCH && FullGameManager.instance.oversCompleted <= 3 && !spinBowler) {
+		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE && FullGameManager.instance.oversCompleted <= 3 && !spinBowler) {
 			time1 = slowerFastBowlerTime1;
 		} else if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.CAREER_MODE && FullGameManager.instance.gameLevel.levelNumber <= 5 && !spinBowler) {
 			time1 = slowerFastBowlerTime1;

@@ -222,7 +222,7 @@ public class FullGameManager : MonoBehaviour
     {
         Debug.Log(GetType().Name + "  " + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-        if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.ARCADE_MODE || SuperGameManager.instance.currentGame == SuperGameManager.GameModes.CHAMPIONS_TROPHY)
+        if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE || SuperGameManager.instance.currentGame == SuperGameManager.GameModes.CHAMPIONS_TROPHY)
         {
             gameLevel = PlayerManager.instance.tournamentLevel;
         }
@@ -364,7 +364,7 @@ public class FullGameManager : MonoBehaviour
             {
                 // In the first rewarded-mode session of arcade mode, the opening bowler is always
                 // the pace bowler number 1.
-                if ((SuperGameManager.instance.currentGame == SuperGameManager.GameModes.ARCADE_MODE) && PlayerManager.instance.saveObject.rewardModeSessionNumber == 1)
+                if ((SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE) && PlayerManager.instance.saveObject.rewardModeSessionNumber == 1)
                 {
                     currentBowlerNumber = 1;
                 }
@@ -525,7 +525,7 @@ public class FullGameManager : MonoBehaviour
 			player1.intializeGameStatsToZero();
 			player1.IsBatting = true;
 
-			if ((SuperGameManager.instance.currentGame == SuperGameManager.GameModes.ARCADE_MODE) && PlayerManager.instance.saveObject.rewardModeSessionNumber == 1)
+			if ((SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE) && PlayerManager.instance.saveObject.rewardModeSessionNumber == 1)
 			{
 				player2 = getBatsman_Bowler_Wicketkeeper(3);
 			}
@@ -810,7 +810,7 @@ public class FullGameManager : MonoBehaviour
 
         if (!testingMode)
         {
-            if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.ARCADE_MODE)
+            if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
             {
                 if (isPlayer_1_OnStrike)
                 {
@@ -996,7 +996,7 @@ public class FullGameManager : MonoBehaviour
                 batsman1.oneRun();
                 lastBallRuns = 1;
             }
-            else if (StaticStates.myShotTime == StaticStates.ShotTime.NOTOUT)
+            else if (StaticStates.myShotTime == StaticStates.ShotTime.NOT_ATTEMPTED)
             {
                 ///If a wide was played
                 lastBallRuns = 0;
@@ -1107,7 +1107,7 @@ public class FullGameManager : MonoBehaviour
             updateWasLastBallBoundary(false);
             updatePlayerForm(1);
         }
-        else if (StaticStates.myShotTime == StaticStates.ShotTime.NOTOUT)
+        else if (StaticStates.myShotTime == StaticStates.ShotTime.NOT_ATTEMPTED)
         {
             ///If a wide was played
             updateWasLastBallBoundary(false);
@@ -1163,7 +1163,7 @@ public class FullGameManager : MonoBehaviour
             StartCoroutine(acceptDefeat());
             yield break;
         }
-        else if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.ARCADE_MODE)
+        else if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
         {
             yield return new WaitForSeconds(2f);
             FullGameUI.instance.showExtraLifePanel();
@@ -1221,7 +1221,7 @@ public class FullGameManager : MonoBehaviour
 		yield return new WaitForSeconds (3f);
 		FullGameUI.instance.showGameOverScreen(starsWon);
 
-		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.ARCADE_MODE)
+		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
 		{
             ReportLeaderboard(teamRuns, "LEADERBOARD_ID_PLACEHOLDER");
         }
@@ -1454,7 +1454,7 @@ public class FullGameManager : MonoBehaviour
     {
         Debug.Log(GetType().Name + "  " + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-        if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.ARCADE_MODE)
+        if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
         {
             ///Arcade Mode
             if (teamWickets >= maximumWickets)

@@ -153,7 +153,7 @@ public class FullGameUI : MonoBehaviour
     {
         pauseMenu_UI.checkPreviousSettings();
 
-        if (SuperGameManager.instance.currentGame == SuperGameManager.GameType.THE_CHALLENGE)
+        if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
             _3DText.gameObject.SetActive(false);
 
         // The sequence is built once, set not to auto-kill and paused, so
@@ -351,7 +351,7 @@ public class FullGameUI : MonoBehaviour
         // In the IPL category, any name not listed and "RR" fall through to teamLogos[11]. In
         // other categories, unlisted names and "ENG" fall through to teamLogos[19]. The teamLogos
         // array must hold at least 21 sprites, because index 20 is read.
-        if (FullGameManager.instance.gameLevel.matchCategory == GameLevel.MatchCategories.IPL)
+        if (FullGameManager.instance.gameLevel.matchCategory == MatchCategory.IPL)
         {
             switch (shortName)
             {
@@ -470,7 +470,7 @@ public class FullGameUI : MonoBehaviour
             else if(panelNumber == 3)
        {
            matchStartParent.SetActive(true);
-           if(SuperGameManager.instance.currentGame == SuperGameManager.GameType.THE_CHALLENGE)
+           if(SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
            {
              objectivesChallenger.SetActive(true);
                objectivesCareer.SetActive(false); 
@@ -568,7 +568,7 @@ public class FullGameUI : MonoBehaviour
     {
         var didPlayerTeamWon = MatchSimulator.instance.simulateBattingForPlayerTeam();
         FullGameManager.instance.currentGameResult =
-            didPlayerTeamWon ? FullGameManager.GameResult.VICTORY : FullGameManager.GameResult.DEFEAT;
+            didPlayerTeamWon ? FullGameManager.GameResult.WIN : FullGameManager.GameResult.LOSS;
 
         FullGameManager.instance.addPointsAndSimulateOtherGames(didPlayerTeamWon);
         showGameOverScreen(3);
@@ -585,64 +585,9 @@ public class FullGameUI : MonoBehaviour
     {
     }
 
-    /// <summary>
-    /// Returns an empty string for any objective type not listed here.
-    /// </summary>
     public string getObjectivesInStatement(ObjectiveType requiredObjectType, int value)
     {
-        if (requiredObjectType == ObjectiveType.MAX_TARGET)
-            return FullGameManager.instance.opponentTeam.FullName + " set a target of " +
-                   FullGameManager.instance.targetToChase;
-
-        else if (requiredObjectType == ObjectiveType.RUN_RATE_TARGET)
-            return "Run Rate more than " + value;
-
-        else if (requiredObjectType == ObjectiveType.BOUNDARY_COUNT)
-            return "Hit over " + value + " boundaries";
-
-        else if (requiredObjectType == ObjectiveType.CONSECUTIVE_BOUNDARY_COUNT)
-            return "Hit over " + value + " consecutive boundaries";
-
-        else if (requiredObjectType == ObjectiveType.SIX_COUNT)
-            return "Hit over " + value + " sixes";
-
-        else if (requiredObjectType == ObjectiveType.CONSECUTIVE_SIX_COUNT)
-            return "Hit over " + value + " consecutive sixes";
-
-        else if (requiredObjectType == ObjectiveType.MAX_DOTS)
-            return "Less than " + value + " dot balls";
-
-        else if (requiredObjectType == ObjectiveType.WIN_WITH_WICKETS_LEFT)
-            return "Don't lose over " + value + " wickets";
-
-        else if (requiredObjectType == ObjectiveType.SCORE_WITH_VIRAT)
-            return "Score over " + value + " with Virat";
-
-        else if (requiredObjectType == ObjectiveType.SCORE_WITH_OTHERS)
-            return "Score over " + value + " with others";
-
-        else if (requiredObjectType == ObjectiveType.WIN_ON_LAST_BALL)
-            return "Win on last ball";
-
-        else if (requiredObjectType == ObjectiveType.SCORE_AGAINST_SPINNERS)
-            return "Score over " + value + " against Spinners";
-
-        else if (requiredObjectType == ObjectiveType.SCORE_AGAINST_PACERS)
-            return "Score over " + value + " against Pacers";
-
-        else if (requiredObjectType == ObjectiveType.SCORE_OVER_X_IN_ANY_OVER)
-            return "Score over " + value + " in any over";
-
-        else if (requiredObjectType == ObjectiveType.SCORE_OVER_X_IN_ANY_OVER_SPINNER)
-            return "Score over " + value + " in any over against Spinner";
-
-        else if (requiredObjectType == ObjectiveType.SCORE_OVER_X_IN_ANY_OVER_PACER)
-            return "Score over " + value + " in any over against PAcer";
-
-        else if (requiredObjectType == ObjectiveType.WIN_WITHOUT_BOUNDARY)
-            return "Win without Boundaries";
-
-        return string.Empty;
+        return CommonMethods.getObjectivesInStatement(requiredObjectType, value);
     }
 
     public void showPowerupActivatedNotification(int powerupNumber)

@@ -132,7 +132,7 @@ public class KitColor : MonoBehaviour
 	{
 		// Indices run 0–12 for IPL sides and 13–20 for international sides, so teamKits must hold
 		// at least 21 textures or the higher cases throw IndexOutOfRangeException.
-		if (FullGameManager.instance.gameLevel.matchCategory == GameFormat.IPL)
+		if (FullGameManager.instance.gameLevel.matchCategory == MatchCategory.IPL)
 		{
 			switch (shortName)
 			{
@@ -198,7 +198,7 @@ public class KitColor : MonoBehaviour
 	/// </summary>
 	private Color getPrimaryColor(string shortName)
 	{
-		if (FullGameManager.instance.gameLevel.matchCategory == GameFormat.IPL)
+		if (FullGameManager.instance.gameLevel.matchCategory == MatchCategory.IPL)
 		{
 			switch (shortName)
 			{
@@ -260,7 +260,7 @@ public class KitColor : MonoBehaviour
 	/// </summary>
 	private Color getSecondaryColor(string shortName)
 	{
-		if (FullGameManager.instance.gameLevel.matchCategory == GameFormat.IPL)
+		if (FullGameManager.instance.gameLevel.matchCategory == MatchCategory.IPL)
 		{
 			switch (shortName)
 			{

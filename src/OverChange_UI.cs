@@ -33,7 +33,7 @@ public class OverChange_UI : MonoBehaviour
     {
         // Reward mode logs its own objective event instead of Game_Start, so exactly one analytics
         // event is sent per continue.
-        if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARD)
+        if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
         {
             event_Reward_Objective_Play();
         }
@@ -102,7 +102,7 @@ public class OverChange_UI : MonoBehaviour
             objectivesCareerGO.SetActive(false);
             objectivesRewardModeGO.SetActive(false);
         }
-        else if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARD)
+        else if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
         {
             objectives_CT_ModeGO.SetActive(false);
             objectivesCareerGO.SetActive(false);

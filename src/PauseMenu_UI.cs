@@ -135,7 +135,7 @@ public class PauseMenu_UI : MonoBehaviour
 			objectives_CT_ModeGO.SetActive (true);
 			objectivesCareerGO.SetActive (false);
 			objectivesRewardModeGO.SetActive (false);
-		} else if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARD) {
+		} else if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE) {
 			objectives_CT_ModeGO.SetActive (false);
 			objectivesCareerGO.SetActive (false);
 			objectivesRewardModeGO.SetActive (true);

@@ -47,7 +47,14 @@ public class StaticStates : MonoBehaviour
 		DEFENSIVE_WRONG_SIDE = 8,
 		OFFENSIVE_WRONG_SIDE = 9,
 		LATE_OUT_RIGHT_SIDE = 10,
-		LATE_OUT = 11
+		LATE_OUT = 11,
+		SEVEN = 14,
+		EIGHT = 15,
+		NINE = 16,
+		TEN = 17,
+		OFFENSIVE_CORRECT_SIDE = 18,
+		SHOT8 = 19,
+		SHOT9 = 20
 
 	}
 

@@ -77,6 +77,9 @@ public class SuperGameManager : MonoBehaviour {
     public enum GameModes {
         REWARDS_MODE,
         CAREER_MODE,
-        CHAMPIONS_TROPHY
+        CHAMPIONS_TROPHY,
+        EVENTS,
+        KARTOON_KART,
+        CLRC
     }
 }

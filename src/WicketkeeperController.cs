@@ -302,7 +302,7 @@ public class WicketkeeperController : MonoBehaviour
 			if(rightSide == false ||
 			   StaticStates.myShotTime == StaticStates.ShotTime.VERY_EARLY_MISS ||
 			   StaticStates.myShotTime == StaticStates.ShotTime.VERY_LATE ||
-			   StaticStates.myShotTime == StaticStates.ShotTime.NONE       )
+			   StaticStates.myShotTime == StaticStates.ShotTime.NOT_ATTEMPTED       )
 			{	
 				// Range with int arguments excludes the upper bound, so j is 1 to 6: clap on 1,
 				// clutch head on 2, and a throw on 3 to 6, a 4 in 6 chance of throwing.

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Referenced only as a field type; it has no members.
+/// </summary>
+public class BowlerStartScreen_UI : MonoBehaviour
+{
+}

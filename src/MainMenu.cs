@@ -1,0 +1,119 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// The main menu scene: which screen is on top, opening and closing the level map and the
+/// challenger screen, and starting a career or tournament match for one energy.
+/// </summary>
+public class MainMenu : MonoBehaviour
+{
+    public static MainMenu instance;
+
+    public enum PossibleMainMenuGameScreen
+    {
+        MAIN_MENU,
+        LEVEL_MAP,
+        MATCH_DETAILS,
+        CHALLENGER_MODE_SCREEN,
+        TIME_LEFT_POPUP,
+        OUT_OF_RESOURCE
+    }
+
+    public PossibleMainMenuGameScreen currentGameScreen;
+
+    public LivesManager lm;
+    public OutOfResource_UI outOfResource_UI;
+    public GameObject levelMap_UI;
+    public GameObject challengerMode_UI;
+    [Header("Minus One Energy Animations")]
+    public GameObject minusOneEnergy_Career;
+    public GameObject minusOneEnergy_Reward;
+
+    private void Awake()
+    {
+        instance = this;
+        currentGameScreen = PossibleMainMenuGameScreen.MAIN_MENU;
+    }
+
+    public void openLevelMap_UI()
+    {
+        levelMap_UI.SetActive(true);
+        currentGameScreen = PossibleMainMenuGameScreen.LEVEL_MAP;
+    }
+
+    public void closeLevelMap_UI()
+    {
+        levelMap_UI.SetActive(false);
+        currentGameScreen = PossibleMainMenuGameScreen.MAIN_MENU;
+    }
+
+    public void openChallengerMode_UI()
+    {
+        challengerMode_UI.SetActive(true);
+        currentGameScreen = PossibleMainMenuGameScreen.CHALLENGER_MODE_SCREEN;
+    }
+
+    public void closeChallengerMode_UI()
+    {
+        challengerMode_UI.SetActive(false);
+        currentGameScreen = PossibleMainMenuGameScreen.MAIN_MENU;
+    }
+
+    // The "-1" animation plays when its object is switched on, so it is switched off first to
+    // replay it.
+    public void playMinusOneEnergyAnimation_Reward()
+    {
+        minusOneEnergy_Reward.SetActive(false);
+        minusOneEnergy_Reward.SetActive(true);
+    }
+
+    void playMinusOneEnergyAnimation_Career()
+    {
+        minusOneEnergy_Career.SetActive(false);
+        minusOneEnergy_Career.SetActive(true);
+    }
+
+    /// <summary>
+    /// Spends one energy and plays the career level (1-based, as on the level map) after the energy
+    /// animation. With no energy left the out-of-energy popup opens and nothing is spent.
+    /// </summary>
+    public IEnumerator loadGameLevel(int levelNumber)
+    {
+        if (!lm.canPlay())
+        {
+            outOfResource_UI.showOutOfResource(OutOfResource_UI.MessageType.ENERGY);
+            yield break;
+        }
+
+        lm.looseOneLife();
+        playMinusOneEnergyAnimation_Career();
+
+        PlayerManager.instance.currentLevel = levelNumber - 1;
+        PlayerManager.instance.currentGame = PlayerManager.GameModes.CAREER_MODE;
+        PlayerManager.instance.isGameTournament = false;
+
+        yield return new WaitForSeconds(1f);
+        SceneManager.LoadScene("Arcade-V1");
+    }
+
+    /// <summary>
+    /// Spends one energy and plays PlayerManager.tournamentLevel in the rewards mode. With no energy
+    /// left the out-of-energy popup opens and nothing is spent.
+    /// </summary>
+    public void loadTournamentLevel()
+    {
+        if (!lm.canPlay())
+        {
+            outOfResource_UI.showOutOfResource(OutOfResource_UI.MessageType.ENERGY);
+            return;
+        }
+
+        lm.looseOneLife();
+
+        PlayerManager.instance.currentGame = PlayerManager.GameModes.REWARDS_MODE;
+        PlayerManager.instance.isGameTournament = true;
+
+        SceneManager.LoadScene("Arcade-V1");
+    }
+}
