@@ -160,6 +160,7 @@ public class FullGameManager : MonoBehaviour
 
         if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.CAREER_MODE)
         {
+            giveTemporaryPowerups();
         }
     }
 

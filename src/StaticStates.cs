@@ -401,6 +401,7 @@ public class StaticStates : MonoBehaviour
 		if (!File.Exists(fullPath + "/PlayerData.dat"))
 		{
 			player = new PlayerDataV1();
+			initializeSeasonObject();
 			Debug.LogWarning("PlayerData Null");
 		}
 		else if (currentSaveVersion == 1)

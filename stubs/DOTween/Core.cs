@@ -94,14 +94,6 @@ namespace DG.Tweening.Core
         internal static Color Col(Color a, Color b, float f) { return new Color(Float(a.r, b.r, f), Float(a.g, b.g, f), Float(a.b, b.b, f), Float(a.a, b.a, f)); }
         internal static Vector3 AddScaled(Vector3 a, Vector3 d, float k) { return new Vector3(a.x + d.x * k, a.y + d.y * k, a.z + d.z * k); }
 
-        // 'Fast' rotation: the end angles moved by whole turns to lie within 180 degrees of the start.
-        internal static Vector3 Nearest(Vector3 from, Vector3 to)
-        {
-            return new Vector3(from.x + wrap(to.x - from.x), from.y + wrap(to.y - from.y), from.z + wrap(to.z - from.z));
-        }
-
-        static float wrap(float d) { d %= 360f; return d > 180f ? d - 360f : d < -180f ? d + 360f : d; }
-
         // Out to the punch and back 'vibrato' times; swings past the start are scaled by elasticity.
         internal static float Punch(float f, int vibrato, float elasticity)
         {

@@ -14,10 +14,11 @@ namespace DG.Tweening
             return new TweenerCore<float>(getter, setter, endValue, duration, Lerp.Float);
         }
 
-        static Tweener rotate(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration, RotateMode mode)
+        // Fast turns the shortest way to the end rotation; FastBeyond360 turns by the full difference of the angles.
+        static Tweener rotate(DOGetter<Quaternion> getter, DOSetter<Quaternion> setter, DOGetter<Vector3> eulerGetter, DOSetter<Vector3> eulerSetter, Vector3 endValue, float duration, RotateMode mode)
         {
-            if (mode == RotateMode.FastBeyond360) return new TweenerCore<Vector3>(getter, setter, endValue, duration, Lerp.V3);
-            return new TweenerCore<Vector3>(getter, setter, endValue, duration, (s, e, f) => Lerp.V3(s, Lerp.Nearest(s, e), f));
+            if (mode == RotateMode.Fast) return new TweenerCore<Quaternion>(getter, setter, Quaternion.Euler(endValue), duration, Quaternion.Slerp);
+            return new TweenerCore<Vector3>(eulerGetter, eulerSetter, endValue, duration, Lerp.V3);
         }
 
         // Transform
@@ -38,12 +39,12 @@ namespace DG.Tweening
 
         public static Tweener DORotate(this Transform target, Vector3 endValue, float duration, RotateMode mode)
         {
-            return rotate(() => target.eulerAngles, v => target.eulerAngles = v, endValue, duration, mode);
+            return rotate(() => target.rotation, v => target.rotation = v, () => target.eulerAngles, v => target.eulerAngles = v, endValue, duration, mode);
         }
 
         public static Tweener DOLocalRotate(this Transform target, Vector3 endValue, float duration, RotateMode mode)
         {
-            return rotate(() => target.localEulerAngles, v => target.localEulerAngles = v, endValue, duration, mode);
+            return rotate(() => target.localRotation, v => target.localRotation = v, () => target.localEulerAngles, v => target.localEulerAngles = v, endValue, duration, mode);
         }
 
         public static Tweener DOScale(this Transform target, float endValue, float duration)

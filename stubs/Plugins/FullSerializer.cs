@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
@@ -39,18 +40,19 @@ namespace FullSerializer
     public class fsSerializer
     {
         // Fields only (public and private, not [NonSerialized]); properties are left out. Shared objects keep their identity.
-        readonly JsonSerializer json = JsonSerializer.Create(new JsonSerializerSettings
+        // A new JsonSerializer per call, so reference ids start again at 1 each time.
+        readonly JsonSerializerSettings settings = new JsonSerializerSettings
         {
             ContractResolver = new FieldsResolver(),
             PreserveReferencesHandling = PreserveReferencesHandling.Objects
-        });
+        };
 
         public fsResult TrySerialize(Type type, object instance, out fsData data)
         {
             data = null;
             try
             {
-                data = new fsData(JToken.FromObject(instance, json));
+                data = new fsData(JToken.FromObject(instance, JsonSerializer.Create(settings)));
                 return new fsResult(null);
             }
             catch (Exception e)
@@ -63,7 +65,7 @@ namespace FullSerializer
         {
             try
             {
-                result = data.token.ToObject(storageType, json);
+                result = data.token.ToObject(storageType, JsonSerializer.Create(settings));
                 return new fsResult(null);
             }
             catch (Exception e)
@@ -74,6 +76,17 @@ namespace FullSerializer
 
         class FieldsResolver : DefaultContractResolver
         {
+            // A class with no parameterless constructor is created without one; its fields then come from the JSON.
+            protected override JsonObjectContract CreateObjectContract(Type objectType)
+            {
+                JsonObjectContract contract = base.CreateObjectContract(objectType);
+                if (contract.DefaultCreator == null)
+                {
+                    contract.DefaultCreator = () => RuntimeHelpers.GetUninitializedObject(objectType);
+                }
+                return contract;
+            }
+
             protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization)
             {
                 List<JsonProperty> properties = new List<JsonProperty>();

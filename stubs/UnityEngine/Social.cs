@@ -33,6 +33,5 @@ namespace UnityEngine
         public static ILocalUser localUser { get; } = new OfflineUser();
 
         public static void ReportScore(long score, string board, Action<bool> callback) { callback(false); }
-        public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { callback(false); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.WWW (there is no network here): every request is done at once with an error, empty text and no texture.
+// Stand-in for UnityEngine.WWW (there is no network here): every request is done at once with an error and no texture.
 using System;
 
 namespace UnityEngine
@@ -6,12 +6,11 @@ namespace UnityEngine
     // A coroutine that yields it waits one frame.
     public class WWW : IDisposable
     {
+        readonly string url;
+
         public WWW(string url) { this.url = url; }
 
-        public string url { get; }
-        public bool isDone { get { return true; } }
         public string error { get { return "no network: " + url; } }
-        public string text { get { return ""; } }
         public Texture2D texture { get { return null; } }
 
         // Nothing was downloaded, so the texture keeps its pixels.
