@@ -655,6 +655,8 @@ public class TournamentManager{
         reorderListByPoints(this.teamsInTournament);
     }
     private void reorderListByPoints(List<TeamDef> teamList) {
+        sortedTeams = new List<TeamDef>(teamList);
+        sortedTeams.Sort((a, b) => a.Matches_Won != b.Matches_Won ? b.Matches_Won.CompareTo(a.Matches_Won) : a.SequenceInTournament.CompareTo(b.SequenceInTournament));
     }
 
     private void initialize_DPL(int numberOfTeams) {

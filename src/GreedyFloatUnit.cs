@@ -42,6 +42,7 @@ public class GreedyFloatUnit : MonoBehaviour
 
     public void OnClickButton()
     {
+        if (!gameObject.activeInHierarchy) return;
         GreedyGameAgent.Instance.showEngagementWindow(floatUnitId);
     }
 }

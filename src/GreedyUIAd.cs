@@ -8,7 +8,7 @@ public class GreedyUIAd : MonoBehaviour
     Image image;
 
 	// Use this for initialization
-	void Start() 
+	void Awake() 
     {
         image = GetComponent<Image>();
 

@@ -35,7 +35,7 @@ using UnityEngine;
                     BinaryFormatter bf = new BinaryFormatter();
                     // Any type the binder rejects throws inside the try, so Load returns null
                     // rather than a partial object.
-                    bf.Binder = new SaveDataBinder(typeof(T).Assembly);
+                    bf.Binder = new SaveDataBinder(typeof(MySerializer).Assembly);
                     FileStream fs = File.Open(file + "/" + filename, FileMode.Open);
                     T data = bf.Deserialize(fs) as T;
                     fs.Close();

@@ -52,6 +52,7 @@ public class RewardModuleTest : MonoBehaviour
 
 		// Reaches the current Android activity through the Java bridge, which works only in an
 		// Android player, not in the editor.
+		if (Application.platform != RuntimePlatform.Android) return;
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		context = jc.GetStatic<AndroidJavaObject>("currentActivity");
 

@@ -350,11 +350,12 @@ public class StaticStates : MonoBehaviour
 
 	/// <summary>
 	/// Files are overwritten with empty objects rather than removed, so they still exist on the
-	/// next load. With the version key cleared, that load reads the file in the old format.
+	/// next load. The version key is written back, so that load reads the file as version 1.
 	/// </summary>
 	public void deletePlayerPrefs()
 	{
 		PlayerPrefs.DeleteAll();
+		PlayerPrefs.SetInt("CurrentSaveVersion", SaveHeader.version);
 		MySerializer.Save<PlayerDataV1>("PlayerData.dat", new PlayerDataV1());
 		MySerializer.Save<List<TeamDef>>("teams.dat", new List<TeamDef>());
 
@@ -407,7 +408,10 @@ public class StaticStates : MonoBehaviour
 		else if (currentSaveVersion == 1)
 		{
 			player = MySerializer.Load<PlayerDataV1>("PlayerData.dat"); // load the file
-			convertJSONtoSeasonObject();
+			if (player.seasonData == null)
+				initializeSeasonObject();
+			else
+				convertJSONtoSeasonObject();
 			Debug.LogWarning("PlayerData V1");
 		}
 		else
@@ -433,7 +437,9 @@ public class StaticStates : MonoBehaviour
 			else
 			{
 				Debug.LogWarning("Season Data does not exist");
+				initializeSeasonObject();
 			}
+			savePlayerData();
 		}
 
 		// Relies on currentSeason being set, with at least one team in its current tournament.

@@ -9,7 +9,8 @@ namespace UnityEngine
     {
         public AndroidJavaObject(string className, params object[] args) { }
 
-        public T Call<T>(string methodName, params object[] args) { return default(T); }
+        // A call answers its type's default; one that hands back a Java object hands back an empty one.
+        public T Call<T>(string methodName, params object[] args) { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject("java.lang.Object") : default(T); }
         public IntPtr GetRawClass() { return IntPtr.Zero; }
         public IntPtr GetRawObject() { return IntPtr.Zero; }
         public void Dispose() { }

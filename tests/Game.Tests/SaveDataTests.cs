@@ -9,7 +9,7 @@ public class SaveDataTests
     [Fact]
     public void mySerializerSavesAndLoadsPlayerData()
     {
-        Application.persistentDataPath = Directory.CreateTempSubdirectory("save").FullName;
+        TestWorld.reset();
         PlayerDataV1 player = new PlayerDataV1();
         player.arcadeHighScore = 87;
         player.playerName = "Kedar";
