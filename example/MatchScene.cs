@@ -190,7 +190,6 @@ public static class MatchScene
         gameOver.dummyCrossTick = parts<Image>(gameOver.transform, "Tick", 3);
         gameOver.startPositions_Ticks = new Vector3[3];
         gameOver.endPositions_Ticks = new Vector3[3];
-        gameOver.objectives = blanks(gameOver, "Objective", 3);
         gameOver.gutterHolderBG = blanks(gameOver, "Gutter", 3);
         gameOver.gameOverImage.gameObject.AddComponent<Image>();
         gameOver.leaderboardGetter.transform.SetParent(gameOver.leaderboardGO.transform);
