@@ -41,6 +41,7 @@ public static class MatchScene
         setupBatsman(SceneKit.get<BatsmanController>(), SceneKit.get<Ball3>());
         setupBowler(SceneKit.get<BowlerController>());
         setupBalls();
+        setupPowerups(SceneKit.get<PowerupManager_UI>(), SceneKit.get<BatsmanController>());
         setupFielding(SceneKit.get<WicketkeeperController>(), SceneKit.get<Fielders3Controller>());
         setupKit(SceneKit.get<KitColor>());
 
@@ -51,6 +52,8 @@ public static class MatchScene
 
         StadiumManager stadiums = SceneKit.get<StadiumManager>();
         if (stadiums.stadiums.Length == 0) stadiums.stadiums = blanks(stadiums, "Stadium", 13);
+        if (stadiums.adsRighty.Length == 0) stadiums.adsRighty = blanks(stadiums, "BannersRighty", 1);
+        if (stadiums.adsLefty.Length == 0) stadiums.adsLefty = blanks(stadiums, "BannersLefty", 1);
         SceneKit.get<MatchSounds>();
         SceneKit.get<AdController>();
         SceneKit.get<MatchSimulator>();
@@ -108,6 +111,25 @@ public static class MatchScene
         bounce.bounceIndicatorSpritesActive = sprites(2);
         bounce.bounceIndicatorSpritesNormal = sprites(2);
         trigger("Pitch", "Pitch", null);
+    }
+
+    // The power-up bar's buttons are the ones the batsman, the swing arrow and the bounce marker turn
+    // on and off (those two objects hide between deliveries); each count sits on its button. The
+    // tutorial hides the bar.
+    static void setupPowerups(PowerupManager_UI bar, BatsmanController batsman)
+    {
+        SwingIndicator swing = SceneKit.get<SwingIndicator>();
+        BounceIndicator1 bounce = SceneKit.get<BounceIndicator1>();
+        batsman.superShotButton = bar.superShotButton;
+        swing.swingIndicatorButton = bar.swingAssistButton;
+        bounce.bounceIndicatorButton = bar.bounceAssistButton;
+        bar.superShotButton.onClick.AddListener(batsman.UI_ActivateSuperShot);
+        bar.swingAssistButton.onClick.AddListener(swing.showSwingIndicator);
+        bar.bounceAssistButton.onClick.AddListener(bounce.showBounceIndicator);
+        batsman.superShotCount.transform.SetParent(bar.superShotButton.transform);
+        swing.swingIndicatorCount.transform.SetParent(bar.swingAssistButton.transform);
+        bounce.bounceIndicatorCount.transform.SetParent(bar.bounceAssistButton.transform);
+        SceneKit.get<TutorialManager>().powerupHolder = bar.gameObject;
     }
 
     // The keeper's catch zone and the miss detector in front of it; the throw clips are tagged
@@ -181,18 +203,28 @@ public static class MatchScene
         ui.objectivesChallenger.transform.SetParent(ui.matchStartParent.transform);
         objectiveRows(ui.objectivesCareer, false);
         objectiveRows(ui.overChange_UI.objectivesCareerGO, true);
+        objectiveRows(ui.pauseMenu_UI.objectivesCareerGO, true);
+        soundSwitch(ui.pauseMenu_UI, "SoundStatus").onValueChanged.AddListener(ui.pauseMenu_UI.onToggleSound);
+        soundSwitch(ui.pauseMenu_UI, "MusicStatus").onValueChanged.AddListener(ui.pauseMenu_UI.onToggleMusic);
         ui.overChange_UI.playerSnapshots = sprites(11);
         ui.saveMePanel.acceptDefeatConfirm.SetActive(false);
+        ui.saveMePanel.coinsReviveButton.onClick.AddListener(ui.saveMePanel.onClickReviveWithCoins);
+        ui.saveMePanel.videoReviveButton.onClick.AddListener(ui.saveMePanel.onClickWatchVideo);
 
         GameOver_UI gameOver = ui.gameOver_UI;
         gameOver.gameOverMessages = sprites(3);
         gameOver.starHolders = parts<Image>(gameOver.transform, "Star", 3);
+        gameOver.starHolders_CT = parts<Image>(gameOver.transform, "StarCT", 3);
+        objectiveRows(gameOver.objectivesGO, false, true);
         gameOver.dummyCrossTick = parts<Image>(gameOver.transform, "Tick", 3);
         gameOver.startPositions_Ticks = new Vector3[3];
         gameOver.endPositions_Ticks = new Vector3[3];
         gameOver.gutterHolderBG = blanks(gameOver, "Gutter", 3);
         gameOver.gameOverImage.gameObject.AddComponent<Image>();
         gameOver.leaderboardGetter.transform.SetParent(gameOver.leaderboardGO.transform);
+        gameOver.leaderboardType_Image = parts<Image>(gameOver.leaderboardGO.transform, "BoardTab", 3);
+        gameOver.leaderboardType_Selected = sprites(3);
+        gameOver.leaderboardType_Unselected = sprites(3);
         gameOver.leaderboardGO.SetActive(false);
 
         foreach (Component panel in new Component[] { ui.matchStart_UI, ui.overChange_UI, ui.saveMePanel, ui.pauseMenu_UI,
@@ -200,7 +232,7 @@ public static class MatchScene
             SceneKit.hide(panel.gameObject);
     }
 
-    static void objectiveRows(GameObject parent, bool showProgress)
+    static void objectiveRows(GameObject parent, bool showProgress, bool onlyTicks = false)
     {
         for (int i = 1; i <= 3; i++)
         {
@@ -213,7 +245,20 @@ public static class MatchScene
             row.successImage = SceneKit.blankSprite();
             row.failImage = SceneKit.blankSprite();
             row.showCompletionStatus = showProgress;
+            row.showOnlyTicks = onlyTicks;
         }
+    }
+
+    // A pause-menu switch: a Toggle with CustomToggle, kept in PlayerPrefs under the key PauseMenu_UI
+    // writes.
+    static Toggle soundSwitch(PauseMenu_UI pause, string key)
+    {
+        CustomToggle sw = SceneKit.another<CustomToggle>(key);
+        sw.transform.SetParent(pause.transform);
+        sw.toggle = sw.gameObject.AddComponent<Toggle>();
+        sw.savingToPlayerPrefs = true;
+        sw.playerPrefString = key;
+        return sw.toggle;
     }
 
     static GameObject trigger(string name, string tag, Transform parent)

@@ -20,6 +20,7 @@ public static class MenuScene
         MainMenu menu = SceneKit.get<MainMenu>();
         SceneKit.get<RewardsManager>();
         SceneKit.get<IconsManager>();
+        soundSwitch(menu);
         levelMap(menu);
         matchDetails();
         challenger(menu);
@@ -40,6 +41,8 @@ public static class MenuScene
         menu.levelMap_UI = map.gameObject;
         SceneKit.hide(map.gameObject);
         map.iplYearsSprite = sprites(pageLastLevel.Length);
+        map.lockedMsg.gameObject.SetActive(false);
+        map.leftButton.SetActive(false);   // saved on the first page
 
         GameObject[] pages = new GameObject[pageLastLevel.Length];
         for (int p = 0; p < pages.Length; p++) pages[p] = SceneKit.blank("page" + p, map.horzScroll);
@@ -91,6 +94,7 @@ public static class MenuScene
         screen.leaderboardType_Selected = sprites(3);
         screen.leaderboardType_Unselected = sprites(3);
         screen.popupPanel.SetActive(false);
+        screen.popupPanel.AddComponent<PanelAnims>();   // the offline popup fades in, and out on its close button
         screen.timeLeftPopup.SetActive(false);
 
         LeaderboardGetter boards = screen.leaderboardGetter;
@@ -100,6 +104,17 @@ public static class MenuScene
             row.transform.SetParent(boards.leaderboardBody.transform);
             boards.leaderboardEntry.Add(row);
         }
+    }
+
+    // The menu's sound switch: a CustomToggle showing the "SoundStatus" the pause menu saves.
+    static void soundSwitch(MainMenu menu)
+    {
+        CustomToggle sw = SceneKit.another<CustomToggle>("soundSwitch");
+        sw.transform.SetParent(menu.transform);
+        sw.toggle = sw.GetComponent<Toggle>();
+        sw.checkMarkImage = image("Checkmark", SceneKit.blank("Background", sw).transform);
+        sw.savingToPlayerPrefs = true;
+        sw.playerPrefString = "SoundStatus";
     }
 
     static Image image(string name, Component owner) { return SceneKit.blank(name, owner).AddComponent<Image>(); }

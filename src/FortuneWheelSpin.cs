@@ -34,6 +34,7 @@ public class FortuneWheelSpin : MonoBehaviour
 
 
         selectWinner();
+        spinTheWheel();
     }
     public void selectWinner() {
         

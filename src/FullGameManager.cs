@@ -1009,8 +1009,9 @@ public class FullGameManager : MonoBehaviour
         }
         else if (s.Equals("Stumps"))
         {
-            // The ball hit the stumps, so the batter is bowled. currentOutType is not set here and
-            // keeps whatever value the last dismissal left.
+            // The ball hit the stumps, so the batter is bowled, unless this is the hit-wicket
+            // SuperGameManager has just reported.
+            if (!batsman1.handleHitWicketException) currentOutType = OutType.BOWLED;
             lastBallRuns = -1;
             outFlag = true;
             Invoke("endOf_NPC_Anims", 1);
@@ -1042,6 +1043,7 @@ public class FullGameManager : MonoBehaviour
             {
                 flashTextScript.flashTextAndGo("LBW");
                 MatchSounds.instance.howazzatSound();
+                lastBallRuns = -1;
                 outFlag = true;
                 currentOutType = OutType.LBW;
             }
@@ -1085,6 +1087,7 @@ public class FullGameManager : MonoBehaviour
             MatchSounds.instance.crowdBoundaryCheer();
             flashTextScript.flashTextAndGo("4");
             updateBoundaryCount();
+            updateWasLastBallSix(false);
             updatePlayerForm(4);
         }
         else if (StaticStates.myShotTime == StaticStates.ShotTime.THREE)
@@ -1200,6 +1203,8 @@ public class FullGameManager : MonoBehaviour
         // The runs from the unfinished last over are recorded before the stars are computed, so
         // the per-over objectives can see them.
         updateRunsScoredInOverCount(runsScoredInOver, currentBowlerNumber);
+        // A boundary or six streak still running is closed too, so the consecutive objectives count it.
+        updateWasLastBallBoundary(false);
 		FullGameUI.instance.inGameDisplay.SetActive(false);
 		FullGameUI.instance._3DText.gameObject.SetActive(false);
         int starsWon = getStarRatingOfMatch();
@@ -1431,7 +1436,7 @@ public class FullGameManager : MonoBehaviour
 
     public void addPointsAndSimulateOtherGames(bool playerMatchVictory)
     {
-
+        StaticStates.instance.currentSeason.currentTournament.endOfRound(playerMatchVictory);
     }
 
     void continueGettingNextDelivery()
@@ -1618,10 +1623,8 @@ public class FullGameManager : MonoBehaviour
 
     float getCurrentRunRate()
     {
-        // This refreshes teamCurrentRunRate but returns the currentRunRate field, which nothing in
-        // this class ever assigns.
         updateCurrentRunRate();
-        return currentRunRate;
+        return teamCurrentRunRate;
     }
 
     float getEffectiveCurrentRunRate()

@@ -343,9 +343,10 @@ public class LeaderboardGetter : MonoBehaviour
 			}
 		}
 
-		// The data is read without a null check here, so this needs the board's data to be
-		// non-null. Example: with 10 scores and the player ranked 25, the last row shows the
+		// Only a shown board is read here: with no board loaded the unavailable section is up
+		// instead. Example: with 10 scores and the player ranked 25, the last row shows the
 		// player's rank 25 instead of the tenth entry.
+		if(!leaderboardBody.activeSelf) return;
 		if(leaderboardNumber == 0)
 		{
 			if(SocialFeatures.allTimeData.PlayerScore.rank > SocialFeatures.allTimeData.Scores.Length)

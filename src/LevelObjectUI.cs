@@ -112,7 +112,8 @@ public class LevelObjectUI : MonoBehaviour
         {
             spinWheelButton.SetActive(true);
             spinWheelButton.GetComponent<RectTransform>().anchoredPosition = new Vector2(71, 102);
-            // Each pass through this branch adds another listener, and none are removed.
+            // The listener from an earlier pass is removed, so a tap opens the wheel once.
+            spinWheelButton.GetComponent<Button>().onClick.RemoveAllListeners();
             spinWheelButton.GetComponent<Button>().onClick.AddListener(() =>
             {
                 onClickShowSpinWheel();

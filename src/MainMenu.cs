@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -111,7 +112,33 @@ public class MainMenu : MonoBehaviour
 
         lm.looseOneLife();
 
+        // The Champions Trophy shares tournamentLevel, so the rewards level is built again here.
+        PlayerManager.instance.tournamentLevel = new LevelMaker(0, MatchCategory.IPL, "Challenger Mode", PlayerManager.PLAYER_TEAM_KEY, "CSK");
         PlayerManager.instance.currentGame = PlayerManager.GameModes.REWARDS_MODE;
+        PlayerManager.instance.isGameTournament = true;
+
+        SceneManager.LoadScene("Arcade-V1");
+    }
+
+    /// <summary>
+    /// Spends one energy and plays a Champions Trophy match of maxOvers (10, 15 or 20) at difficulty
+    /// 1 to 3 against a team drawn from PlayerManager.championsTrophyTeams; the level rolls its
+    /// target from the overs. With no energy left the out-of-energy popup opens and nothing is spent.
+    /// </summary>
+    public void loadChampionsTrophyLevel(int maxOvers, int difficulty)
+    {
+        if (!lm.canPlay())
+        {
+            outOfResource_UI.showOutOfResource(OutOfResource_UI.MessageType.ENERGY);
+            return;
+        }
+
+        lm.looseOneLife();
+
+        List<string> opponents = new List<string>(PlayerManager.instance.championsTrophyTeams.Keys);
+        PlayerManager.instance.tournamentLevel = new LevelMaker(0, MatchCategory.CHAMPIONS_TROPHY, "Champions Trophy",
+            PlayerManager.PLAYER_TEAM_KEY, opponents[Random.Range(0, opponents.Count)], maxOvers, difficulty);
+        PlayerManager.instance.currentGame = PlayerManager.GameModes.CHAMPIONS_TROPHY;
         PlayerManager.instance.isGameTournament = true;
 
         SceneManager.LoadScene("Arcade-V1");

@@ -61,7 +61,11 @@ public class MatchSimulator : MonoBehaviour {
     }
 
     public bool simulateBattingForPlayerTeam () {
-        return true;
+        for (int ovr = 0; ovr < matchOvers; ovr++) {
+            simulateOverEndScore ();
+            simulateOverEndWickets ();
+        }
+        return getCurrentScore () >= FullGameManager.instance.targetToChase;
     }
 
     /// <summary>
@@ -76,6 +80,10 @@ public class MatchSimulator : MonoBehaviour {
     }
 
     public int getCurrentScore () {
-        return 666;
+        int currentScore = 0;
+        foreach (int score in overEnd_Scores) {
+            currentScore += score;
+        }
+        return currentScore;
     }
 }

@@ -30,7 +30,7 @@ public class PlayerManager : MonoBehaviour
     public SaveObject saveObject;
 
     const string SAVE_FILE_NAME = "PlayerProgress.dat";
-    const string PLAYER_TEAM_KEY = "RCB";
+    public const string PLAYER_TEAM_KEY = "RCB";
 
     // TEAMS: keyed by short name, the codes the logo, kit and stadium switches read.
     static readonly string[] iplShortNames = { "RCB", "DEL", "PUN", "KOL", "MUM", "SRH", "PUNE", "GUJ", "KER", "DC", "PW", "CSK", "RR" };

@@ -51,11 +51,11 @@ public class SuperGameManager : MonoBehaviour {
     }
 
     public void ballConnected (string s) {
-        // A hit-wicket overrides whatever the ball hit: it is reported as "Stumps" and the out
-        // type is set after the call.
+        // A hit-wicket overrides whatever the ball hit: it is reported as "Stumps", with the out
+        // type set before the call, which books the wicket.
         if (batsman.handleHitWicketException == true) {
-            fullGameManager.ballConnected ("Stumps");
             fullGameManager.currentOutType = OutType.HITWICKET;
+            fullGameManager.ballConnected ("Stumps");
         } else {
             fullGameManager.ballConnected (s);
         }

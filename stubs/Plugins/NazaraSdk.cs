@@ -68,9 +68,12 @@ namespace SydaTec.NAZARASDK
             return today - PlayerPrefs.GetInt(FirstDayKey) + 1;
         }
 
+        // Offline unless a test sets it, as the network would.
+        public static bool online;
+
         public static bool isOnline()
         {
-            return false;
+            return online;
         }
 
         public static bool hasPermissionGranted(string permission)

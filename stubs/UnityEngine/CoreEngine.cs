@@ -26,6 +26,14 @@ namespace UnityEngine
 
         public static void pressKey(KeyCode key) { Input.pressed.Add(key); }
 
+        // A fresh start for the next run in the same process: every object destroyed, no tween left running.
+        public static void reset()
+        {
+            foreach (GameObject go in gameObjects.ToArray()) Object.DestroyImmediate(go);
+            DG.Tweening.DOTween.tweens.Clear();
+            errors.Clear();
+        }
+
         // One frame: time, input, Start, Update, coroutines, invokes, LateUpdate, tweens, then a pending scene load.
         public static void runFrame(float seconds)
         {

@@ -26,9 +26,12 @@ namespace UnityEngine
         class OfflineUser : ILocalUser
         {
             public string id { get { return ""; } }
-            public bool authenticated { get { return false; } }
+            public bool authenticated { get { return signedIn; } }
             public void Authenticate(Action<bool> callback) { callback(false); }
         }
+
+        // Signed out unless a test sets it, as the sign-in service would.
+        public static bool signedIn;
 
         public static ILocalUser localUser { get; } = new OfflineUser();
 

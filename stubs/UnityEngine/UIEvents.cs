@@ -12,6 +12,8 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
 
+        public void RemoveAllListeners() { listeners.Clear(); }
+
         // Listeners added while the event runs wait for the next Invoke.
         public void Invoke()
         {

@@ -23,7 +23,7 @@ public class StartTests
         Assert.Equal(new[] { payout.tokens_1_Star, payout.tokens_2_Star, payout.tokens_3_Star }[stars - 1], coins);
         Assert.Empty(EngineHost.errors);
 
-        foreach (GameObject go in EngineHost.gameObjects.ToArray()) Object.DestroyImmediate(go);
+        EngineHost.reset();
         Application.persistentDataPath = folder;
         ScreenPrinter.lines.Clear();
         Assert.True(Program.startGame());

@@ -6,9 +6,9 @@ public static class TestWorld
 {
     public static void reset()
     {
-        foreach (GameObject go in EngineHost.gameObjects.ToArray()) Object.DestroyImmediate(go);
-        EngineHost.errors.Clear();
-        Application.persistentDataPath = Directory.CreateTempSubdirectory("game").FullName;
+        EngineHost.reset();
+        if (Application.persistentDataPath.Contains("game-test") && Directory.Exists(Application.persistentDataPath)) Directory.Delete(Application.persistentDataPath, true);
+        Application.persistentDataPath = Directory.CreateTempSubdirectory("game-test").FullName;
         Time.timeScale = 1f;
         Random.InitState(1);
     }
