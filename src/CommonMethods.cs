@@ -143,9 +143,6 @@ public static class CommonMethods
             return FullGameManager.instance.opponentTeam.FullName + " set a target of " +
                    FullGameManager.instance.targetToChase;
 
-        else if (requiredObjectType == ObjectiveType.RUN_TARGET)
-            return "Chase " + value + " runs";
-
         else if (requiredObjectType == ObjectiveType.RUN_RATE_TARGET)
             return "Run Rate more than " + value;
 
@@ -193,12 +190,6 @@ public static class CommonMethods
 
         else if (requiredObjectType == ObjectiveType.WIN_WITHOUT_BOUNDARY)
             return "Win without Boundaries";
-
-        else if (requiredObjectType == ObjectiveType.WIN_WITH_BALLS_LEFT)
-            return "Win with " + value + " balls left";
-
-        else if (requiredObjectType == ObjectiveType.NO_LBWS)
-            return "Don't lose over " + value + " wickets to LBW";
 
         return string.Empty;
     }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Social and UnityEngine.SocialPlatforms (the sign-in service is not available here): the local user is never signed in and every report is answered false.
+// Stand-in for UnityEngine.Social and UnityEngine.SocialPlatforms (the sign-in service is not available here): the local user is signed out (unless a test sets Social.signedIn) and every report is answered false.
 using System;
 using UnityEngine.SocialPlatforms;
 

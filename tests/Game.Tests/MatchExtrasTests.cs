@@ -44,7 +44,6 @@ public class MatchExtrasTests
     public void powerupButtonsSpendTheirBalances()
     {
         menu(5);
-        StoreManager.Give(SUPER, 9);
         Assert.True(Program.openLevel(5) && Program.startLevel());
         MatchDirector.play("SBWL" + "R.LRL");
 
@@ -98,7 +97,8 @@ public class MatchExtrasTests
         menu();
         Assert.True(Program.openLevel(1) && Program.startLevel());
         MatchDirector.play("PLRLR.LRL" + MatchDirector.defaultTaps);   // one pause in the 12 balls
-        Assert.Contains("Paused: time scale 0, sound off, music off", ScreenPrinter.lines);
+        int paused = after("Paused: time scale 0, sound off, music off");
+        Assert.Matches(@"^  \[Objective\] .*\(16 runs left\)$", ScreenPrinter.lines[paused + 1]);
         string still = ScreenPrinter.lines.First(l => l.StartsWith("After 1 s the run-up is at "));
         Assert.Matches(@"at (\S+) \(\1 at the pause\)", still);
         Assert.Contains("> Switched: sound on, music on (saved 1/1)", ScreenPrinter.lines);
@@ -247,5 +247,6 @@ public class MatchExtrasTests
         Assert.True(Host.until(() => FullGameUI.instance.gameOver_UI.gameObject.activeInHierarchy, 6f));
         Assert.False(saveMe.gameObject.activeInHierarchy);
         Assert.Empty(EngineHost.errors);
+        leave();
     }
 }

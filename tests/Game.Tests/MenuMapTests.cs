@@ -87,7 +87,7 @@ public class MenuMapTests
         Assert.Equal("KOLKATA KNIGHT RIDERS", details.opponentTeamName.text);
         Assert.Same(details.teamLogos[2], details.opponentTeamLogo.sprite);
         string[] rows = Array.ConvertAll(new[] { "1", "2", "3" }, row => Program.find<Objective_UI>(row).objectiveMsg.text);
-        Assert.Equal(new[] { "CHASE 20 RUNS", "HIT OVER 1 SIXES", "SCORE OVER 4 WITH OTHERS" }, rows);
+        Assert.Equal(new[] { "", "HIT OVER 1 SIXES", "SCORE OVER 4 WITH OTHERS" }, rows);
 
         details.onClickClose();
         Assert.False(details.gameObject.activeSelf);

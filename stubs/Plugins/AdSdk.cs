@@ -1,4 +1,4 @@
-// Stand-in for the NAZARA ad/analytics/config SDK (its Java side is not here): offline, no ad ready, no campaign, no remote config; analytics events are printed and kept.
+// Stand-in for the ad/analytics/config SDK (NSDK and its namespace) (its Java side is not here): offline (unless a test sets Util.online), no ad ready, no campaign, no remote config; analytics events are printed and kept.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
