@@ -146,6 +146,14 @@ public static class MatchScene
             "51_11_2100_2120_Right", "56_12_2300_2320_Right", "61_9_2500_2520_Left", "72_13_2900_2920_" })
             keeper.anim.setStateTag(state, "ThrowBall");
         fielders.fielders = SceneKit.many<Fielders3>("Fielder", 9);
+        // The scene file's move table: for each shot result (six, four, three, two, one, other) one fielder chases.
+        fielders.shotAllocation = new FielderAllocStruct[6];
+        for (int slot = 0; slot < 6; slot++)
+        {
+            int[] moves = new int[9];
+            moves[slot] = slot + 1;
+            fielders.shotAllocation[slot] = new FielderAllocStruct(moves);
+        }
     }
 
     static void setupKit(KitColor kit)

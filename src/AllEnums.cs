@@ -6,8 +6,7 @@ public class AllEnums
 }
 
 /// <summary>
-/// How a batter got out. Bowled has no caller that sets it: FullGameManager leaves currentOutType
-/// as it was when the ball hits the stumps. ArcadeGameManager uses its own nested OutType.
+/// How a batter got out. ArcadeGameManager uses its own nested OutType.
 /// </summary>
 public enum OutType
 {

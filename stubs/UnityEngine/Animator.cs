@@ -87,7 +87,6 @@ namespace UnityEngine
         }
 
         public void SetFloat(string name, float value) { floats[name] = value; }
-        public float GetFloat(string name) { return floats.TryGetValue(name, out float v) ? v : 0f; }
 
         // The transition runs at once and consumes the trigger; an id that no name was hashed to changes nothing.
         public void SetTrigger(int id)

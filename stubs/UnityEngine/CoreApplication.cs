@@ -6,7 +6,7 @@ using System.Text.Json;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { LinuxPlayer, Android, IPhonePlayer }
+    public enum RuntimePlatform { LinuxPlayer, Android }
 
     public static class Application
     {
@@ -29,8 +29,6 @@ namespace UnityEngine
         class Store
         {
             public Dictionary<string, int> ints { get; set; } = new Dictionary<string, int>();
-            public Dictionary<string, float> floats { get; set; } = new Dictionary<string, float>();
-            public Dictionary<string, string> strings { get; set; } = new Dictionary<string, string>();
         }
 
         static Store store;
@@ -51,34 +49,15 @@ namespace UnityEngine
             }
         }
 
-        static Store forSet(string key)
-        {
-            Store s = data;
-            s.ints.Remove(key);
-            s.floats.Remove(key);
-            s.strings.Remove(key);
-            return s;
-        }
-
         public static void Save() { File.WriteAllText(Path.Combine(Application.persistentDataPath, "playerprefs.json"), JsonSerializer.Serialize(data)); }
 
         public static int GetInt(string key, int defaultValue = 0) { return data.ints.TryGetValue(key, out int v) ? v : defaultValue; }
 
-        public static void SetInt(string key, int value) { forSet(key).ints[key] = value; Save(); }
+        public static void SetInt(string key, int value) { data.ints[key] = value; Save(); }
 
-        public static float GetFloat(string key, float defaultValue = 0f) { return data.floats.TryGetValue(key, out float v) ? v : defaultValue; }
+        public static bool HasKey(string key) { return data.ints.ContainsKey(key); }
 
-        public static void SetFloat(string key, float value) { forSet(key).floats[key] = value; Save(); }
-
-        public static string GetString(string key, string defaultValue = "") { return data.strings.TryGetValue(key, out string v) ? v : defaultValue; }
-
-        public static void SetString(string key, string value) { forSet(key).strings[key] = value; Save(); }
-
-        public static bool HasKey(string key) { Store s = data; return s.ints.ContainsKey(key) || s.floats.ContainsKey(key) || s.strings.ContainsKey(key); }
-
-        public static void DeleteKey(string key) { forSet(key); Save(); }
-
-        public static void DeleteAll() { Store s = data; s.ints.Clear(); s.floats.Clear(); s.strings.Clear(); Save(); }
+        public static void DeleteAll() { data.ints.Clear(); Save(); }
     }
 
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]

@@ -47,16 +47,16 @@ namespace UnityEngine
             Input.pressed = new HashSet<KeyCode>();
 
             foreach (MonoBehaviour mb in behaviours())
-                if (mb.isOn && !mb.started)
+                if (mb.isLive && !mb.started)
                 {
                     mb.started = true;
                     mb.send("Start");
                 }
             MonoBehaviour[] all = behaviours();
-            foreach (MonoBehaviour mb in all) if (mb.isOn && mb.started) mb.send("Update");
+            foreach (MonoBehaviour mb in all) if (mb.isLive && mb.started) mb.send("Update");
             foreach (MonoBehaviour mb in all) mb.resumeCoroutines();
             foreach (MonoBehaviour mb in all) mb.fireInvokes();
-            foreach (MonoBehaviour mb in all) if (mb.isOn && mb.started) mb.send("LateUpdate");
+            foreach (MonoBehaviour mb in all) if (mb.isLive && mb.started) mb.send("LateUpdate");
             try { DG.Tweening.DOTween.hostUpdate(Time.deltaTime, Time.unscaledDeltaTime); }
             catch (Exception e) { report(e); }
 
@@ -69,7 +69,7 @@ namespace UnityEngine
         public static void pauseApplication(bool paused)
         {
             foreach (MonoBehaviour mb in behaviours())
-                if (mb.isOn) mb.send("OnApplicationPause", paused, true);
+                if (mb.isLive) mb.send("OnApplicationPause", paused, true);
         }
 
         static MonoBehaviour[] behaviours()

@@ -60,7 +60,7 @@ namespace UnityEngine
 
         static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
 
-        internal bool awoken, isOn, started;
+        internal bool awoken, isLive, started;
         internal List<Coroutine> coroutines = new List<Coroutine>();
         internal List<PendingInvoke> invokes = new List<PendingInvoke>();
 
@@ -73,16 +73,9 @@ namespace UnityEngine
                 send("Awake");
             }
             bool on = awoken && !destroyed && enabled && gameObject.activeInHierarchy;
-            if (on == isOn) return;
-            isOn = on;
+            if (on == isLive) return;
+            isLive = on;
             send(on ? "OnEnable" : "OnDisable");
-        }
-
-        internal void resetState()
-        {
-            awoken = isOn = started = false;
-            coroutines = new List<Coroutine>();
-            invokes = new List<PendingInvoke>();
         }
 
         static MethodInfo find(Type type, string name, bool withArg)

@@ -27,9 +27,6 @@ namespace UnityEngine
 
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
-        // Destruction happens at once here (the engine waits for the end of the frame).
-        public static void Destroy(Object obj) { DestroyImmediate(obj); }
-
         public static void DestroyImmediate(Object obj)
         {
             if (obj == null) return;
@@ -45,20 +42,6 @@ namespace UnityEngine
             while (go.transform.parent != null) go = go.transform.parent.gameObject;
             go.keep = true;
         }
-
-        // Copies the GameObject with its children and components (field values copied as they are).
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            if (original is GameObject go) return go.clone(null, go.name + "(Clone)") as T;
-            if (original is Component c)
-            {
-                GameObject copy = c.gameObject.clone(null, c.gameObject.name + "(Clone)");
-                return copy.components[c.gameObject.components.IndexOf(c)] as T;
-            }
-            return (T)original.copyObject();
-        }
-
-        internal Object copyObject() { return (Object)MemberwiseClone(); }
     }
 
     public class GameObject : Object
@@ -193,30 +176,6 @@ namespace UnityEngine
                 mb.invokes.Clear();
             }
             components.Remove(c);
-        }
-
-        internal GameObject clone(Transform parent, string newName)
-        {
-            GameObject copy = new GameObject(newName) { tag = tag, active = false };
-            copy.components.Clear();
-            foreach (Component c in components)
-            {
-                Component cc = (Component)c.copyObject();
-                cc.gameObject = copy;
-                if (cc is Transform t)
-                {
-                    t.children = new List<Transform>();
-                    t.parentTransform = parent;
-                    if (parent != null) parent.children.Add(t);
-                    copy.transform = t;
-                }
-                if (cc is MonoBehaviour mb) mb.resetState();
-                copy.components.Add(cc);
-            }
-            foreach (Transform child in transform.children) child.gameObject.clone(copy.transform, child.gameObject.name);
-            copy.active = active;
-            if (parent == null) copy.activeChanged();
-            return copy;
         }
     }
 

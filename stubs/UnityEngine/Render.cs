@@ -44,7 +44,6 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { }
 
         public void SetPixel(int x, int y, Color color) { pixels[y * width + x] = color; }
-        public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
 
         // Uploads the pixels to the graphics card in the engine; here the pixels are already where they are read.
         public void Apply() { }

@@ -152,6 +152,13 @@ public class MatchBallTests
             Assert.True(Program.startGame() && Program.openLevel(level) && Program.startLevel());
             MatchDirector.play(level == 1 ? null : "L12.R05......");
             Program.showResult();
+            if (level == 1)
+            {
+                // The fielders chase by the shot: the six and the four each send their fielder.
+                Fielders3[] fielders = FullGameManager.instance.fielders3Controller.fielders;
+                Assert.Contains("1_(200-300)_300", fielders[0].anim.firedTriggers);
+                Assert.Contains("2_(400-520)_520", fielders[1].anim.firedTriggers);
+            }
             Assert.True(Program.goHome());
 
             List<string> results = new List<string>();

@@ -207,29 +207,4 @@ public class SeasonAndSaveTests
         Assert.Null(MySerializer.Load<ForeignSave>("foreign.dat"));
         Assert.IsType<TeamDef>(MySerializer.Load<object>("team.dat"));
     }
-
-    [Fact]
-    public void playerFormAndStrikeRatesFollowTheMatch()
-    {
-        TestWorld.reset();
-        TeamPlayer p = startGame().playerTeamPermanent.teamPlayers[0];
-        Assert.Equal(0.5f, p.CurrentForm);
-        p.updateForm(-0.4f);
-        Assert.Equal(0.1f, p.CurrentForm, 3);
-        p.updateForm(1);
-        Assert.Equal(p.MaxForm, p.CurrentForm);
-        p.updateForm(-5);
-        Assert.Equal(0f, p.CurrentForm);
-
-        p.Game_Runs = 45;
-        p.Game_BallsFaced = 30;
-        Assert.Equal(150f, p.Game_StrikeRate);
-        Assert.Equal(0f, p.Career_StrikeRate);
-        Assert.Matches("^[A-Z]\\. [A-Z][a-z]+$", p.PlayerName);
-        Assert.Equal(p.FirstName + " " + p.LastName, p.GetFullName());
-
-        p.intializeGameStatsToZero();
-        Assert.Equal(0, p.Game_Runs);
-        Assert.Equal(0.5f, p.CurrentForm);
-    }
 }

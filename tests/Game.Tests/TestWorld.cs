@@ -1,5 +1,8 @@
 using System.IO;
 using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test starts on an empty engine with its own save folder.
 public static class TestWorld
