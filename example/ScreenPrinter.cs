@@ -1,4 +1,4 @@
-// Prints what the screen shows as it changes: the texts of the active objects (UI texts and 3D texts).
+// Prints what the screen shows as it changes: the screen state and the texts of the active objects (UI texts and 3D texts).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -7,10 +7,14 @@ using UnityEngine.UI;
 public static class ScreenPrinter
 {
     static readonly Dictionary<Component, string> shown = new Dictionary<Component, string>();
+    static string screen;
     public static readonly List<string> lines = new List<string>();
 
     public static void print()
     {
+        string now = MainMenu.instance != null ? "Menu screen: " + MainMenu.instance.currentGameScreen
+            : FullGameUI.instance != null ? "Match screen: " + FullGameUI.instance.currentGameScreen : null;
+        if (now != null && now != screen) say(screen = now);
         foreach (GameObject go in EngineHost.gameObjects.ToArray())
         {
             if (go == null || !go.activeInHierarchy) continue;

@@ -98,7 +98,8 @@ public class MatchExtrasTests
         Assert.True(Program.openLevel(1) && Program.startLevel());
         MatchDirector.play("PLRLR.LRL" + MatchDirector.defaultTaps);   // one pause in the 12 balls
         int paused = after("Paused: time scale 0, sound off, music off");
-        Assert.Matches(@"^  \[Objective\] .*\(16 runs left\)$", ScreenPrinter.lines[paused + 1]);
+        Assert.Equal("Match screen: PAUSE", ScreenPrinter.lines[paused + 1]);
+        Assert.Matches(@"^  \[Objective\] .*\(16 runs left\)$", ScreenPrinter.lines[paused + 2]);
         string still = ScreenPrinter.lines.First(l => l.StartsWith("After 1 s the run-up is at "));
         Assert.Matches(@"at (\S+) \(\1 at the pause\)", still);
         Assert.Contains("> Switched: sound on, music on (saved 1/1)", ScreenPrinter.lines);
