@@ -9,19 +9,11 @@ using Xunit;
 // windows, runs and strike, and the out types with their counts.
 public class MatchBallTests
 {
-    // Loader, menu, then the level's start (a later level opened on the save first, as winning the
-    // one before would); returns with the first delivery set up and its bowler running in: nobody
+    // The level's start, returning with the first delivery set up and its bowler running in: nobody
     // releases the ball until a test does.
     static FullGameManager enterMatch(int level)
     {
-        TestWorld.reset();
-        ScreenPrinter.lines.Clear();
-        Random.InitState(4);
-        Program.registerScenes();
-        Assert.True(Program.startGame());
-        PlayerManager.instance.gameLevel[level - 1].isUnlocked = true;
-        Assert.True(Program.openLevel(level) && Program.startLevel());
-        FullGameManager game = FullGameManager.instance;
+        FullGameManager game = TestWorld.enterMatch(level);
         Assert.True(Host.until(() => game.ballNumber == 1 && Time.timeScale == 1f, 5f));
         return game;
     }
@@ -77,9 +69,8 @@ public class MatchBallTests
         if (mode == "career") game = enterMatch(level);
         else
         {
-            TestWorld.reset();
-            Program.registerScenes();
-            Assert.True(Program.startGame() && Program.startMode(mode));
+            TestWorld.startGame();
+            Assert.True(Program.startMode(mode));
             game = FullGameManager.instance;
             Assert.True(Host.until(() => game.ballNumber == 1, 5f));
         }
@@ -144,7 +135,7 @@ public class MatchBallTests
         string[] levelTwo = { "1 run", "0 runs", "W CATCH (OUT)", "0 runs", "W BOWLED", "0 runs", "0 runs", "W LBW" };
         for (int level = 1; level <= 2; level++)
         {
-            foreach (GameObject go in EngineHost.gameObjects.ToArray()) Object.DestroyImmediate(go);
+            EngineHost.reset();
             Application.persistentDataPath = folder;
             ScreenPrinter.lines.Clear();
             Random.InitState(4);

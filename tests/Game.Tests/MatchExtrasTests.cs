@@ -1,5 +1,4 @@
 using System.Linq;
-using DG.Tweening;
 using UnityEngine;
 using Xunit;
 
@@ -11,12 +10,7 @@ public class MatchExtrasTests
     // The menu after the start, with levels up to the given one unlocked.
     static void menu(int unlockedUpTo = 1)
     {
-        leave();
-        TestWorld.reset();
-        ScreenPrinter.lines.Clear();
-        Random.InitState(4);
-        Program.registerScenes();
-        Assert.True(Program.startGame());
+        TestWorld.startGame();
         for (int i = 1; i < unlockedUpTo; i++) PlayerManager.instance.gameLevel[i].isUnlocked = true;
     }
 
@@ -27,13 +21,6 @@ public class MatchExtrasTests
         Assert.True(Program.openLevel(level) && Program.startLevel());
         Assert.True(Host.until(() => FullGameManager.instance.ballNumber == 1, 5f));
         return FullGameManager.instance;
-    }
-
-    // The stand-in DOTween has no safe mode: the match camera's tweens would outlive a match left
-    // half-way and call back into the next scene.
-    static void leave()
-    {
-        foreach (string id in new[] { "firstCameraTween", "cameraTween", "cameraTween2" }) DOTween.Kill(id);
     }
 
     static int after(string line) { return ScreenPrinter.lines.IndexOf(line); }
@@ -88,7 +75,6 @@ public class MatchExtrasTests
         Assert.Equal("0", game.bouceIndicator.bounceIndicatorCount.text);
         game.swingIndicator.resetSwingAssist();
         Assert.True(bar.swingAssistButton.interactable);
-        leave();
     }
 
     [Fact]
@@ -116,7 +102,6 @@ public class MatchExtrasTests
         Assert.Equal("MainMenu", Host.scene);
         Assert.Equal(1f, Time.timeScale);
         Assert.Empty(EngineHost.errors);
-        leave();
     }
 
     // The back key by screen: play pauses, the pause resumes, the video and the game-over animation
@@ -147,7 +132,6 @@ public class MatchExtrasTests
             Assert.False(ui.pauseMenu_UI.gameObject.activeInHierarchy);
         }
         Assert.Empty(EngineHost.errors);
-        leave();
     }
 
     [Fact]
@@ -181,7 +165,6 @@ public class MatchExtrasTests
         game = firstRunup(2);
         Assert.False(Host.until(() => game.tutorialManager.TutorialParent.activeInHierarchy, 4f));
         Assert.Equal(1f, Time.timeScale);
-        leave();
     }
 
     // Rewards mode (one wicket left, the first session): each Y takes the next life offered, at 1,
@@ -248,6 +231,5 @@ public class MatchExtrasTests
         Assert.True(Host.until(() => FullGameUI.instance.gameOver_UI.gameObject.activeInHierarchy, 6f));
         Assert.False(saveMe.gameObject.activeInHierarchy);
         Assert.Empty(EngineHost.errors);
-        leave();
     }
 }

@@ -6,20 +6,6 @@ using Xunit;
 // end, played from the start through the example; then the over-end and game-end rules.
 public class MatchFlowTests
 {
-    // Loader, menu and the level's start button, as the player reaches a match (a later level is
-    // opened on the save first, as winning the one before would).
-    static FullGameManager enterMatch(int level)
-    {
-        TestWorld.reset();
-        ScreenPrinter.lines.Clear();
-        Random.InitState(4);
-        Program.registerScenes();
-        Assert.True(Program.startGame());
-        PlayerManager.instance.gameLevel[level - 1].isUnlocked = true;
-        Assert.True(Program.openLevel(level) && Program.startLevel());
-        return FullGameManager.instance;
-    }
-
     // The index of the first printed line from 'from' on that starts with 'start' and contains 'part'.
     static int find(string start, string part = "", int from = 0)
     {
@@ -46,7 +32,7 @@ public class MatchFlowTests
     [Fact]
     public void overEndShowsBoardAndNextBowlerBowls()
     {
-        enterMatch(1);
+        TestWorld.enterMatch(1);
         MatchDirector.play(null);
 
         int lastBall = find("Ball 0.6 ");
@@ -68,7 +54,7 @@ public class MatchFlowTests
     [Fact]
     public void wicketShowsScorecardThenCutsceneThenNextBatsman()
     {
-        FullGameManager game = enterMatch(2);
+        FullGameManager game = TestWorld.enterMatch(2);
         MatchDirector.play("L22");
 
         List<TeamPlayer> squad = game.playerTeam.teamPlayers;
@@ -92,7 +78,7 @@ public class MatchFlowTests
     [Fact]
     public void wrongSideTapInLowFormIsHitWicket()
     {
-        FullGameManager game = enterMatch(2);
+        FullGameManager game = TestWorld.enterMatch(2);
         MatchDirector.play("L22L22.L10L22R22");
 
         TeamPlayer head = game.playerTeam.teamPlayers[1];
@@ -110,7 +96,7 @@ public class MatchFlowTests
     [Fact]
     public void playerOneOutOffersExtraLifeThenGameOver()
     {
-        FullGameManager game = enterMatch(2);
+        FullGameManager game = TestWorld.enterMatch(2);
         MatchDirector.play(".");
 
         int wicket = find("Ball ", "to " + game.player1.PlayerName + ",");
@@ -128,7 +114,7 @@ public class MatchFlowTests
     // stop the clock), for driving the managers: target 16 in 20 overs.
     static FullGameManager quietMatch()
     {
-        FullGameManager game = enterMatch(2);
+        FullGameManager game = TestWorld.enterMatch(2);
         Host.step(30);
         game.targetToChase = 16;
         game.maximumOvers = 20;

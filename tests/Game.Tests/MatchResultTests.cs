@@ -11,11 +11,8 @@ public class MatchResultTests
     // The example's start into a match: career level 1, or "rewards" / "ct" from the menu.
     static void startMatch(string mode)
     {
-        TestWorld.reset();
-        ScreenPrinter.lines.Clear();
-        UnityEngine.Random.InitState(4);
-        Program.registerScenes();
-        Assert.True(Program.startGame() && (mode == "career" ? Program.openLevel(1) && Program.startLevel() : Program.startMode(mode)));
+        TestWorld.startGame();
+        Assert.True((mode == "career" ? Program.openLevel(1) && Program.startLevel() : Program.startMode(mode)));
         Host.step(2);
     }
 

@@ -10,9 +10,7 @@ public class MenuMapTests
     // The menu with stars won on the first levels (saved as a game over saves them), the map open.
     static LevelManager_UI openMap(params int[] stars)
     {
-        TestWorld.reset();
-        Program.registerScenes();
-        Assert.True(Program.startGame());
+        TestWorld.startGame();
         for (int i = 0; i < stars.Length; i++) PlayerManager.instance.gameLevel[i].starsAchieved = stars[i];
         PlayerManager.instance.saveProgress();
         MainMenu.instance.openLevelMap_UI();

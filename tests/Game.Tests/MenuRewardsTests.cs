@@ -22,9 +22,7 @@ public class MenuRewardsTests
     // The menu after the start, with the given stars saved on the first levels.
     static void menuWithStars(params int[] stars)
     {
-        TestWorld.reset();
-        Program.registerScenes();
-        Assert.True(Program.startGame());
+        TestWorld.startGame();
         for (int i = 0; i < stars.Length; i++) PlayerManager.instance.gameLevel[i].starsAchieved = stars[i];
         PlayerManager.instance.saveProgress();
     }

@@ -15,4 +15,24 @@ public static class TestWorld
         Time.timeScale = 1f;
         Random.InitState(1);
     }
+
+    // The example's start on a fresh save, with the seed it plays with: loader, popup, menu.
+    public static void startGame()
+    {
+        reset();
+        ScreenPrinter.lines.Clear();
+        Random.InitState(4);
+        Program.registerScenes();
+        Assert.True(Program.startGame());
+    }
+
+    // A career level started from its details (a later level opened on the save first, as winning
+    // the one before would).
+    public static FullGameManager enterMatch(int level)
+    {
+        startGame();
+        PlayerManager.instance.gameLevel[level - 1].isUnlocked = true;
+        Assert.True(Program.openLevel(level) && Program.startLevel());
+        return FullGameManager.instance;
+    }
 }
