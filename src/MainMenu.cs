@@ -81,13 +81,10 @@ public class MainMenu : MonoBehaviour
     /// </summary>
     public IEnumerator loadGameLevel(int levelNumber)
     {
-        if (!lm.canPlay())
+        if (!spendOneEnergy())
         {
-            outOfResource_UI.showOutOfResource(OutOfResource_UI.MessageType.ENERGY);
             yield break;
         }
-
-        lm.looseOneLife();
         playMinusOneEnergyAnimation_Career();
 
         PlayerManager.instance.currentLevel = levelNumber - 1;
@@ -104,15 +101,13 @@ public class MainMenu : MonoBehaviour
     /// </summary>
     public void loadTournamentLevel()
     {
-        if (!lm.canPlay())
+        if (!spendOneEnergy())
         {
-            outOfResource_UI.showOutOfResource(OutOfResource_UI.MessageType.ENERGY);
             return;
         }
 
-        lm.looseOneLife();
-
-        // The Champions Trophy shares tournamentLevel, so the rewards level is built again here.
+        // The rewards mode level (unlimited overs, one wicket in hand), built here since the
+        // Champions Trophy shares tournamentLevel.
         PlayerManager.instance.tournamentLevel = new LevelMaker(0, MatchCategory.IPL, "Challenger Mode", PlayerManager.PLAYER_TEAM_KEY, "CSK");
         PlayerManager.instance.currentGame = PlayerManager.GameModes.REWARDS_MODE;
         PlayerManager.instance.isGameTournament = true;
@@ -127,13 +122,10 @@ public class MainMenu : MonoBehaviour
     /// </summary>
     public void loadChampionsTrophyLevel(int maxOvers, int difficulty)
     {
-        if (!lm.canPlay())
+        if (!spendOneEnergy())
         {
-            outOfResource_UI.showOutOfResource(OutOfResource_UI.MessageType.ENERGY);
             return;
         }
-
-        lm.looseOneLife();
 
         List<string> opponents = new List<string>(PlayerManager.instance.championsTrophyTeams.Keys);
         PlayerManager.instance.tournamentLevel = new LevelMaker(0, MatchCategory.CHAMPIONS_TROPHY, "Champions Trophy",
@@ -142,5 +134,17 @@ public class MainMenu : MonoBehaviour
         PlayerManager.instance.isGameTournament = true;
 
         SceneManager.LoadScene("Arcade-V1");
+    }
+
+    // One energy spent; with none left the out-of-energy popup opens and nothing is spent.
+    bool spendOneEnergy()
+    {
+        if (!lm.canPlay())
+        {
+            outOfResource_UI.showOutOfResource(OutOfResource_UI.MessageType.ENERGY);
+            return false;
+        }
+        lm.looseOneLife();
+        return true;
     }
 }

@@ -177,9 +177,6 @@ public class PlayerManager : MonoBehaviour
             int tokens = 50 * (page + 2);
             levelCompResourceDict.Add(levelNumber, new LevelCompletionResouceStruct(levelNumber, tokens, tokens * 2, tokens * 3, level.isRewardLevel ? 2 : 1));
         }
-
-        // The rewards mode level: unlimited overs, one wicket in hand.
-        tournamentLevel = new LevelMaker(0, MatchCategory.IPL, "Challenger Mode", PLAYER_TEAM_KEY, "CSK");
     }
 
     void unlockLevelsByStars()
