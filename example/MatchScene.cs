@@ -50,10 +50,11 @@ public static class MatchScene
         camera.time3 = 1f;
         camera.damping = 4f;
 
-        StadiumManager stadiums = SceneKit.get<StadiumManager>();
-        if (stadiums.stadiums.Length == 0) stadiums.stadiums = blanks(stadiums, "Stadium", 13);
-        if (stadiums.adsRighty.Length == 0) stadiums.adsRighty = blanks(stadiums, "BannersRighty", 1);
-        if (stadiums.adsLefty.Length == 0) stadiums.adsLefty = blanks(stadiums, "BannersLefty", 1);
+        // The scene holds its own stadium manager; the one kept from an earlier match makes it a duplicate.
+        StadiumManager stadiums = SceneKit.another<StadiumManager>("StadiumManager");
+        stadiums.stadiums = blanks(stadiums, "Stadium", 13);
+        stadiums.adsRighty = blanks(stadiums, "BannersRighty", 1);
+        stadiums.adsLefty = blanks(stadiums, "BannersLefty", 1);
         SceneKit.get<MatchSounds>();
         SceneKit.get<AdController>();
         SceneKit.get<MatchSimulator>();

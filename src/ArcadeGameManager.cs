@@ -854,7 +854,7 @@ public class ArcadeGameManager : MonoBehaviour
 		{
 			if (StaticStates.myShotTime == StaticStates.ShotTime.VERY_LATE)
 			{
-				eachBallRunAdd = -1;
+				eachBallRunAdd = 0;
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.LATE_OUT || StaticStates.myShotTime == StaticStates.ShotTime.OFFENSIVE_WRONG_SIDE || StaticStates.myShotTime == StaticStates.ShotTime.LATE_OUT_RIGHT_SIDE || StaticStates.myShotTime == StaticStates.ShotTime.DEFENSIVE_WRONG_SIDE)
 			{
@@ -1269,6 +1269,12 @@ public class ArcadeGameManager : MonoBehaviour
 	/// </summary>
 	public void endGame()
 	{
+		newHighScore = currentScore > StaticStates.instance.player.arcadeHighScore;
+		if (newHighScore)
+		{
+			StaticStates.instance.player.arcadeHighScore = currentScore;
+			StaticStates.instance.player.arcadeHighScoreSetCount++;
+		}
 		StaticStates.instance.runsSinceAd += myRuns;
 		updatePlayerStats();
 		checkEndGameMissionCompletionStatus();
@@ -2024,17 +2030,17 @@ public class ArcadeGameManager : MonoBehaviour
 		if (powerupNumber == 1)
 		{
 			biActivted = true;
-			powerupActivatedCount = 0;
+			powerupActivatedCount = ballFills.Length;
 		}
 		else if (powerupNumber == 2)
 		{
 			timingActivated = true;
-			powerupActivatedCount = 0;
+			powerupActivatedCount = ballFills.Length;
 		}
 		else
 		{
 			freeHitActivated = true;
-			powerupActivatedCount = 0;
+			powerupActivatedCount = ballFills.Length;
 		}
 		// Random.Range on ints excludes the top value, so the next gap is powerupActivatedCount +
 		// 3 or + 4.
@@ -2719,10 +2725,9 @@ public class ArcadeGameManager : MonoBehaviour
 		if (highScoreReqdRateShown)
 		{
 			// This ball's runs are added back because updateRunMission3DText subtracts them and
-			// takes one ball off straight away. The post-increment stores effectiveBalls before it
-			// is raised.
+			// takes one ball off straight away, so the ball is added back too.
 			tempRunTarget = effectiveRuns + eachBallRunAdd;
-			tempBallsTarget = effectiveBalls++;
+			tempBallsTarget = ++effectiveBalls;
 			float num = (float)totalRuns * ((float)totalRuns / (float)totalBalls) * (float)StaticStates.instance.player.arcadeMultiplier;
 			Debug.Log(string.Concat("Runs ", effectiveRuns, " Balls ", effectiveBalls, " Score ", num, " SR Const ", assumedStrikeRate));
 			runsMission3dText.SetActive(value: true);

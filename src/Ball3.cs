@@ -479,10 +479,10 @@ public class Ball3 : MonoBehaviour
             // remain.
             float extraTime = totalTimeAllowed - normalTime * normalizedtime - timeAdjust;
 
-            // The full clip length is divided by the remaining time. In the example, 2 / 2 gives
-            // speed 1. If only 1 s remained, the speed would be 2. A remaining time of 0 gives
-            // infinity, and a negative one gives a negative speed.
-            adjustedSpeed = normalTime / extraTime;
+            // The unplayed part of the clip is divided by the remaining time. In the example,
+            // 1.5 / 2 gives speed 0.75. If only 1 s remained, the speed would be 1.5. A remaining
+            // time of 0 gives infinity, and a negative one gives a negative speed.
+            adjustedSpeed = normalTime * (1f - normalizedtime) / extraTime;
 
             // The tween runs on a local copy, and each update pushes that value into the Animator.
             // The tween is not stored, so nothing here can kill it, and pause does not stop it.
@@ -816,7 +816,8 @@ public class Ball3 : MonoBehaviour
     void allocateBallBall3()
     {
         // The delivery numbers are grouped in blocks: 1 to 33, 51 to 76, 101 to 133, 151 to 176,
-        // 201 to 223, 251 to 276, 301 to 340, 351 to 366, 451 to 476, and 501 to 604 with gaps.
+        // 201 to 223, 251 to 276, 301 to 340 except 317, 351 to 366, 451 to 476, and 501 to 604
+        // with gaps.
         // Any number in a gap falls through with no change.
         switch (deliveryNumber)
         {

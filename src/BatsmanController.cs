@@ -587,8 +587,8 @@ public class BatsmanController : MonoBehaviour {
 
     /// <summary>
     /// For a right-handed batsman the right button is the on side; for a left-handed one it is the
-    /// off side. Handlers and analytics run on every tap, including taps ignored because firstPress
-    /// was already false.
+    /// off side. Handlers run on every tap, including taps ignored because firstPress was already
+    /// false; the tap analytics only on the first play of level 1.
     /// </summary>
     public void UI_Right() {
         if (isBatsmanRightHanded) {
@@ -601,7 +601,8 @@ public class BatsmanController : MonoBehaviour {
         if (right_UI_Tapped != null)
             right_UI_Tapped();
 
-        event_GameStart("Tap_Right");
+        if (sendTapRightLeftAnalytics)
+            event_GameStart("Tap_Right");
     }
 
     public void UI_Left() {
@@ -613,7 +614,8 @@ public class BatsmanController : MonoBehaviour {
         if (left_UI_Tapped != null)
             left_UI_Tapped();
 
-        event_GameStart("Tap_Left");
+        if (sendTapRightLeftAnalytics)
+            event_GameStart("Tap_Left");
     }
 
     public void UI_ActivateSuperShot() {

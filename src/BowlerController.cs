@@ -169,22 +169,14 @@ public class BowlerController : MonoBehaviour {
 	public string setupBowler(int currentBowlerNumber, bool rightArmBowler)
 	{
 
-		// The argument is stored here, and the field is then replaced below by the picked player's
-		// bowling arm.
+		// The argument is stored here, and the field and the argument are then replaced below by
+		// the picked player's bowling arm.
 		this.currentBowlerNumber = currentBowlerNumber;
 		this.rightArmBowler = rightArmBowler;
 
 		// Both balls start hidden, and startRunup shows one of them.
 		leftHandBall.SetActive (false);
 		rightHandBall.SetActive (false);
-
-		if (rightArmBowler) {
-			currentBall = rightHandBall;
-			currentBall_Mirror = leftHandBall;
-		} else {
-			currentBall = leftHandBall;
-			currentBall_Mirror = rightHandBall;
-		}
 
 		Debug.Log ("Bowler Script - Current Bowler - " + currentBowlerNumber);
 
@@ -203,11 +195,11 @@ public class BowlerController : MonoBehaviour {
 			{
 				playerNum = 1;
 			}
-			this.rightArmBowler = FullGameManager.instance.opponentTeam.teamPlayers [playerNum].IsBowlingRightHanded;
+			rightArmBowler = this.rightArmBowler = FullGameManager.instance.opponentTeam.teamPlayers [playerNum].IsBowlingRightHanded;
 
 			if (rightArmBowler) {
 				bowlerInfo = "Right Arm Fast";
-				int x = UnityEngine.Random.Range (1, 2);
+				int x = UnityEngine.Random.Range (1, 5);
 				switch (x) {
 				case 1:
 						
@@ -241,7 +233,7 @@ public class BowlerController : MonoBehaviour {
 				}
 			} else {
 				bowlerInfo = "Left Arm Fast";
-				int x = UnityEngine.Random.Range (1, 2);
+				int x = UnityEngine.Random.Range (1, 4);
 				switch (x) {
 				case 1:
 					hashOTW = hash22_LA_F_2730_2780_OTW;
@@ -271,11 +263,11 @@ public class BowlerController : MonoBehaviour {
 			} else {
 				playerNum = 5;
 			}
-			this.rightArmBowler = FullGameManager.instance.opponentTeam.teamPlayers [playerNum].IsBowlingRightHanded;
+			rightArmBowler = this.rightArmBowler = FullGameManager.instance.opponentTeam.teamPlayers [playerNum].IsBowlingRightHanded;
 
 			if (rightArmBowler) {
 				bowlerInfo = "Right Arm Leg Spin";
-				int x = UnityEngine.Random.Range (1, 2);
+				int x = UnityEngine.Random.Range (1, 3);
 				switch (x) {
 				case 1:
 
@@ -294,7 +286,7 @@ public class BowlerController : MonoBehaviour {
 				}
 			} else {
 				bowlerInfo = "Left Arm Off Spin";
-				int x = UnityEngine.Random.Range (1, 2);
+				int x = UnityEngine.Random.Range (1, 3);
 				switch (x) {
 				case 1:
 
@@ -321,11 +313,11 @@ public class BowlerController : MonoBehaviour {
 			} else {
 				playerNum = 3;
 			}
-			this.rightArmBowler = FullGameManager.instance.opponentTeam.teamPlayers [playerNum].IsBowlingRightHanded;
+			rightArmBowler = this.rightArmBowler = FullGameManager.instance.opponentTeam.teamPlayers [playerNum].IsBowlingRightHanded;
 
 			if (rightArmBowler) {
 				bowlerInfo = "Right Arm Off Spin";
-				int x = UnityEngine.Random.Range (1, 2);
+				int x = UnityEngine.Random.Range (1, 3);
 				switch (x) {
 				case 1:
 					hashOTW = hash12_RA_OS_1730_1780_OTW;
@@ -352,8 +344,15 @@ public class BowlerController : MonoBehaviour {
 			}
 
 		}
-		// playerNum is set on every branch above, so the name and kit always come from the picked
-		// player.
+		// playerNum is set on every branch above, so the ball hand, name and kit always come from
+		// the picked player.
+		if (rightArmBowler) {
+			currentBall = rightHandBall;
+			currentBall_Mirror = leftHandBall;
+		} else {
+			currentBall = leftHandBall;
+			currentBall_Mirror = rightHandBall;
+		}
 		bowlerName = FullGameManager.instance.opponentTeam.teamPlayers [playerNum].PlayerName;
 		KitColor.instance.setBowlerFeatures (FullGameManager.instance.opponentTeam.teamPlayers [playerNum]);
 		return bowlerInfo;

@@ -221,9 +221,8 @@ public class CameraScript2 : MonoBehaviour
 
 	public void cameraSnapTo (Vector3 finalPos, Vector3 finalRotation, float finalFOV){
 		afterShotLookAt = false;
-		// Only paused, not killed, so a later Play with this id would continue from its current
-		// progress.
-		DOTween.Pause ("cameraTween3");
+		// Killed where it stands, so a later camera3 does not play it again beside its new tweens.
+		DOTween.Kill ("cameraTween3", false);
 		completeTweens ();
 		Camera.main.transform.position = finalPos;
 		Camera.main.transform.eulerAngles = finalRotation;

@@ -31,7 +31,9 @@ public class Dust1 : MonoBehaviour
         // above the ground.
         dustHolder.transform.position = new Vector3(position.x, 0.02f, position.z);
         anim.SetTrigger("triggerDust");
-        // Hides the holder 0.4 s later, calling the method by name.
+        // Hides the holder 0.4 s later, calling the method by name; a hide still pending from an
+        // earlier puff is cancelled first.
+        CancelInvoke();
         Invoke("deactivateDustHolder", 0.4f);
     }
     void deactivateDustHolder()
@@ -42,7 +44,9 @@ public class Dust1 : MonoBehaviour
     }
     public void pause()
     {
-        animPauseSpeed = anim.speed;
+        // A second pause keeps the speed saved by the first.
+        if (anim.speed != 0)
+            animPauseSpeed = anim.speed;
         anim.speed = 0;
     }
     public void resume()

@@ -14,6 +14,6 @@ public struct FielderAllocStruct
 
     public override string ToString()
     {
-        return string.Format("[FielderAllocStruct: fielderData={0}]", fielderData);
+        return string.Format("[FielderAllocStruct: fielderData={0}]", fielderData == null ? null : string.Join(", ", fielderData));
     }
 }

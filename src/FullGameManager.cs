@@ -954,7 +954,7 @@ public class FullGameManager : MonoBehaviour
             if (StaticStates.myShotTime == StaticStates.ShotTime.VERY_LATE)
             {
                 ///If the ball is very late, it's caught by the body
-                lastBallRuns = -1;
+                lastBallRuns = 0;
             }
             else if (StaticStates.myShotTime == StaticStates.ShotTime.LATE_OUT || StaticStates.myShotTime == StaticStates.ShotTime.OFFENSIVE_WRONG_SIDE || StaticStates.myShotTime == StaticStates.ShotTime.LATE_OUT_RIGHT_SIDE || StaticStates.myShotTime == StaticStates.ShotTime.DEFENSIVE_WRONG_SIDE)
             {
@@ -965,6 +965,7 @@ public class FullGameManager : MonoBehaviour
                 lastBallRuns = -1;
                 outFlag = true;
                 currentOutType = OutType.CATCH;
+                updateWasLastBallBoundary(false);
                 MatchSounds.instance.crowdOooh();
             }
             else if (StaticStates.myShotTime == StaticStates.ShotTime.SIX || StaticStates.myShotTime == StaticStates.ShotTime.SUPER_SHOT)
@@ -2515,9 +2516,7 @@ public class FullGameManager : MonoBehaviour
 		dict.Add ("Runs", (teamRuns - gameLevel.currentScore).ToString ());
 		dict.Add ("Runs_Virat", player1.Game_Runs.ToString ());
 		dict.Add ("Runs_NonVirat", (teamRuns - player1.Game_Runs).ToString ());
-		// maxOvers is in overs and the subtraction is in balls, so this value does not count
-		// balls.
-		dict.Add ("BallsLeftInGame", (gameLevel.maxOvers - (oversCompleted*6 + ballNumber)).ToString ());
+		dict.Add ("BallsLeftInGame", (gameLevel.maxOvers*6 - (oversCompleted*6 + ballNumber)).ToString ());
 		dict.Add ("EffectiveRunRate", getEffectiveCurrentRunRate().ToString());
 		dict.Add ("BoundaryCount", boundaryCount.ToString());
 		dict.Add ("ConsecutiveBoundaryCount", consecutiveBoundaryCount.ToString());

@@ -27,8 +27,9 @@ public class InvertCamera : MonoBehaviour {
     /// </summary>
     void OnPreRender()
     {
-        // Mirroring reverses triangle winding, so culling is inverted to keep front faces visible.
-        GL.invertCulling = !isRightHanded;
+        // Mirroring reverses triangle winding, so culling is inverted exactly when the projection
+        // is mirrored, to keep front faces visible.
+        GL.invertCulling = scalingVector3.x < 0;
     }
 
     /// <summary>

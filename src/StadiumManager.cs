@@ -17,13 +17,14 @@ public class StadiumManager : MonoBehaviour {
 
     /// <summary>
     /// Persistent singleton: a duplicate from a reloaded scene destroys itself, and the surviving
-    /// stadium is carried across scenes.
+    /// stadium is carried across scenes and set again for the new match once its scene has started.
     /// </summary>
     private void Awake () {
         if (instance == null) {
             instance = this;
             DontDestroyOnLoad (gameObject);
         } else {
+            instance.Invoke ("Start", 0f);
             DestroyImmediate (gameObject);
         }
         // Runs even on the duplicate being destroyed; starts with right-handed banners showing.

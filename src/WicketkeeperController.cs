@@ -135,6 +135,9 @@ public class WicketkeeperController : MonoBehaviour
 
 	private bool leftHandGloveBall = false;
 
+	// The set index of the clips setWicketkeeperAnimations chose last; setGloveBallSide reads it.
+	private int clipSetIndex;
+
 	public bool instanceEndCheck = false;
 
 	/// <summary>
@@ -220,7 +223,8 @@ public class WicketkeeperController : MonoBehaviour
 	/// <summary>
 	/// Resets all per-delivery state; call it at the start of every delivery, before
 	/// buttonPressSide or the catch trigger. The deliveryNumber field must be assigned first,
-	/// because setGloveBallSide and setWicketkeeperAnimations both switch on it.
+	/// because setWicketkeeperAnimations switches on it; setGloveBallSide then follows the clip set
+	/// it chose.
 	/// </summary>
 	public void startIdle(int deliveryNumber, bool spinBowler)
 	{
@@ -251,9 +255,9 @@ public class WicketkeeperController : MonoBehaviour
 			shotMissDetector.position = fastPos_Detector;
 		}
 
-		setGloveBallSide ();
-
 		setWicketkeeperAnimations ();
+
+		setGloveBallSide ();
 	}
 
 	/// <summary>
@@ -384,9 +388,9 @@ public class WicketkeeperController : MonoBehaviour
 
 	public void setGloveBallSide()
 	{
-		// Left glove only for the values listed below; every other value, including zero or a
-		// negative number, gives the right glove.
-		switch (deliveryNumber) 
+		// Left glove only for the clip sets listed below (their clips are the "_Left" ones); every
+		// other set gives the right glove.
+		switch (clipSetIndex) 
 		{
 		case 3:
 		case 4:
@@ -921,11 +925,13 @@ public class WicketkeeperController : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Turns a set index into its Animator hash. Indices 3 to 73 map one to one; any other value
-	/// falls back to the index 65 hash, the same as the default delivery set.
+	/// Turns a set index into its Animator hash and keeps the index for setGloveBallSide. Indices 3
+	/// to 73 map one to one; any other value falls back to the index 65 hash, the same as the
+	/// default delivery set.
 	/// </summary>
 	public int setClips(int x)
 	{
+		clipSetIndex = x;
 		switch(x)
 		{
 			// 2

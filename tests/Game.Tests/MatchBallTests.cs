@@ -99,6 +99,24 @@ public class MatchBallTests
         Assert.Empty(EngineHost.errors);
     }
 
+    // A second match in the same run: the stadium manager kept from the first shows the new
+    // opponent's stadium.
+    [Fact]
+    public void aSecondMatchShowsItsOwnStadium()
+    {
+        TestWorld.startGame();
+        Assert.True(Program.openLevel(1) && Program.startLevel());
+        MatchDirector.play(null);
+        Program.showResult();
+        Assert.True(Program.goHome());
+        PlayerManager.instance.gameLevel[1].isUnlocked = true;
+        Assert.True(Program.openLevel(2) && Program.startLevel());
+        Host.step(2);
+        GameObject[] stadiums = StadiumManager.instance.stadiums;
+        Assert.Equal(new[] { 1 }, System.Array.FindAll(new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 }, i => stadiums[i].activeSelf));
+        Assert.Empty(EngineHost.errors);
+    }
+
     // Job 2: level 1's first ball: a pacer from the opponent's first two slots, the fixed opening
     // delivery at pace speed, the actors set up while the screen faded (time runs again), then the
     // release starts the delivery's clip and opens the tap window.
@@ -108,6 +126,10 @@ public class MatchBallTests
         FullGameManager game = enterMatch(1);
         Assert.Equal("F", game.currentBowler);
         Assert.InRange(game.opponentTeam.teamPlayers.FindIndex(p => p.PlayerName == game.bowler1.bowlerName), 0, 1);
+        // The run-up and the ball in hand follow the picked bowler's arm.
+        bool rightArm = game.opponentTeam.teamPlayers.Find(p => p.PlayerName == game.bowler1.bowlerName).IsBowlingRightHanded;
+        Assert.Contains(rightArm ? "_RA_" : "_LA_", game.bowler1.anim.firedTriggers[game.bowler1.anim.firedTriggers.Count - 1]);
+        Assert.True(game.bowler1.rightHandBall.activeSelf == rightArm && game.bowler1.leftHandBall.activeSelf != rightArm);
         Assert.Equal(170, game.deliveryNumber);
         Assert.True(game.deliverySpeed == 1.4f && !game.batsman1.spinBowler && !game.batsman1.inverseTiming);
         Assert.Contains("triggerTap", game.batsman1.anim.firedTriggers);
@@ -294,6 +316,12 @@ public class MatchBallTests
         Assert.Equal(box, FullGameUI.instance.runsPerBall_UI[ball].text);
         FlashText flashText = game.flashTextScript;
         Assert.Equal(flash, flashText.msgGameObject.activeSelf ? flashText.msg.text : "");
+        // The keeper's take (thrown back since): delivery 59's keeper clips are a right-glove set.
+        if (reaches == "ShotMiss")
+        {
+            game.wicketkeepr1.showGloveBall();
+            Assert.True(game.wicketkeepr1.rightBall.activeSelf && !game.wicketkeepr1.leftBall.activeSelf);
+        }
         Assert.Empty(EngineHost.errors);
     }
 
