@@ -280,10 +280,9 @@ public class ChallengerMode_UI : MonoBehaviour
 			rewardTitle.text = string.Empty;
 			timerGO.SetActive(true);
 			tournamentOver.SetActive(false);
-			// The end time is parsed with its own offset, converted to UTC, then to device local
-			// time, and then shifted a further 5h30m; with a device at UTC+5:30 and validto
-			// "…T18:30:00Z", local time is 00:00 next day and the shown time is 05:30.
-			string text = getEndTime(DateTimeOffset.Parse(data["data"][0]["validto"].ToString()).UtcDateTime.ToLocalTime().AddHours(5.0).AddMinutes(30.0), 1);
+			// The end time is parsed with its own offset, converted to UTC, and shown 5h30m ahead
+			// of UTC whatever the device's zone; validto "…T18:30:00Z" shows as 00:00 next day.
+			string text = getEndTime(DateTimeOffset.Parse(data["data"][0]["validto"].ToString()).UtcDateTime.AddHours(5.0).AddMinutes(30.0), 1);
 			timerValue.text = text;
 		}
 		else
@@ -449,7 +448,7 @@ public class ChallengerMode_UI : MonoBehaviour
 		{
 			// Same end-time conversion as updateRewardTitle, shown in format 2 (time first, then
 			// date); a null gift object shows "Tournament Over" instead.
-			timeLeftDaily.text = getEndTime(DateTimeOffset.Parse(RewardsManager.instance.jsonObject_LeaderboardGift_Daily["data"][0]["validto"].ToString()).UtcDateTime.ToLocalTime().AddHours(5.0).AddMinutes(30.0), 2);
+			timeLeftDaily.text = getEndTime(DateTimeOffset.Parse(RewardsManager.instance.jsonObject_LeaderboardGift_Daily["data"][0]["validto"].ToString()).UtcDateTime.AddHours(5.0).AddMinutes(30.0), 2);
 		}
 		else
 		{
@@ -457,7 +456,7 @@ public class ChallengerMode_UI : MonoBehaviour
 		}
 		if (RewardsManager.instance.jsonObject_LeaderboardGift_Weekly != null)
 		{
-			timeLeftWeekly.text = getEndTime(DateTimeOffset.Parse(RewardsManager.instance.jsonObject_LeaderboardGift_Weekly["data"][0]["validto"].ToString()).UtcDateTime.ToLocalTime().AddHours(5.0).AddMinutes(30.0), 2);
+			timeLeftWeekly.text = getEndTime(DateTimeOffset.Parse(RewardsManager.instance.jsonObject_LeaderboardGift_Weekly["data"][0]["validto"].ToString()).UtcDateTime.AddHours(5.0).AddMinutes(30.0), 2);
 		}
 		else
 		{
@@ -465,7 +464,7 @@ public class ChallengerMode_UI : MonoBehaviour
 		}
 		if (RewardsManager.instance.jsonObject_LeaderboardGift_Custom != null)
 		{
-			timeLeftAllTime.text = getEndTime(DateTimeOffset.Parse(RewardsManager.instance.jsonObject_LeaderboardGift_Custom["data"][0]["validto"].ToString()).UtcDateTime.ToLocalTime().AddHours(5.0).AddMinutes(30.0), 2);
+			timeLeftAllTime.text = getEndTime(DateTimeOffset.Parse(RewardsManager.instance.jsonObject_LeaderboardGift_Custom["data"][0]["validto"].ToString()).UtcDateTime.AddHours(5.0).AddMinutes(30.0), 2);
 		}
 		else
 		{

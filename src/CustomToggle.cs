@@ -11,7 +11,7 @@ public class CustomToggle : MonoBehaviour {
 	public bool savingToPlayerPrefs;
 	public string playerPrefString;
 
-	void Start () 
+	void Awake () 
 	{
 		if(checkMarkImage == null)
 		{
@@ -29,14 +29,17 @@ public class CustomToggle : MonoBehaviour {
 			checkMarkImage.sprite = onSprite;
 			else
 				checkMarkImage.sprite = offSprite;
+			if(savingToPlayerPrefs)
+				PlayerPrefs.SetInt(playerPrefString, on ? 1 : 0);
 		});
 	
 	}
 
 	void OnEnable()
 	{
-		// The sprite is set here too because the listener is only added in Start, which runs after
-		// the first OnEnable. A missing key reads as 0, which means off.
+		// The references are resolved in Awake, which runs before the first OnEnable. The sprite is
+		// set here too, since setting isOn to its current value fires no listener. A missing key
+		// reads as 0, which means off.
 		if(savingToPlayerPrefs)
 		{
 			if(PlayerPrefs.GetInt(playerPrefString) ==1)

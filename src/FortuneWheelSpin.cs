@@ -42,6 +42,7 @@ public class FortuneWheelSpin : MonoBehaviour
 
     public void spinTheWheel()
     {
+        spinning = true;
         // If options is 0, sectorAngle becomes infinite and the rotation is meaningless.
         sectorAngle = 360f / options;
 
@@ -54,6 +55,7 @@ public class FortuneWheelSpin : MonoBehaviour
         angle = -1 * (rand * 360 + winner * sectorAngle - (sectorAngle / 2));
 
         // FastBeyond360 keeps the extra full turns instead of taking the shortest path.
-        spinTweener = wheel.DORotate(new Vector3(0, 0, angle), duration, RotateMode.FastBeyond360).SetEase(easeType);
+        spinTweener = wheel.DORotate(new Vector3(0, 0, angle), duration, RotateMode.FastBeyond360).SetEase(easeType)
+            .OnComplete(() => spinning = false);
     }
 }

@@ -526,11 +526,11 @@ public class FullGameUI : MonoBehaviour
     {
         if (bowlerBatsmanDetailsParent.activeSelf)
         {
-            showOverChangeScoreBoard(1);
+            switchCenterPanel(1);
         }
         else
         {
-            showOverChangeScoreBoard(2);
+            switchCenterPanel(2);
         }
     }
 

@@ -614,9 +614,10 @@ public class GameOver_UI : MonoBehaviour {
 			}
 		} else {
 			// If the first objective failed but another passed, all the crosses gather at a point
-			// 105 units below slot 1, shake, then split toward slots 0 and 2. Crosses 1 and 2 are
-			// forced to the cross sprite and hidden first, so they can be reused for the split
-			// even if their objective passed.
+			// 105 units below slot 1, shake, then split toward slots 0 and 2 while cross 0 drops
+			// into slot 1. Crosses 1 and 2 are forced to the cross sprite and hidden first, so they
+			// can be reused for the split even if their objective passed. A slot that already
+			// holds a golden star keeps it.
 			if (!tickStatus [0]) {
 				dummyCrossTick [0].rectTransform.DOAnchorPos (centerPosition, 0.3f);
 				dummyCrossTick [1].gameObject.SetActive (false);
@@ -635,12 +636,14 @@ public class GameOver_UI : MonoBehaviour {
 				yield return new WaitForSeconds (0.9f);
 				dummyCrossTick [1].rectTransform.DOAnchorPos (endPositions_Ticks[0],0.1f).OnComplete (delegate {
 					dummyCrossTick [1].gameObject.SetActive (false);
-					starHolders[0].sprite = noStar;
+					if (objectivesCompletedCount <= 0)
+						starHolders[0].sprite = noStar;
 				});
 				yield return new WaitForSeconds (0.2f);
-				dummyCrossTick [1].rectTransform.DOAnchorPos (endPositions_Ticks[0], 0.1f).OnComplete (delegate {
+				dummyCrossTick [0].rectTransform.DOAnchorPos (endPositions_Ticks[1], 0.1f).OnComplete (delegate {
 					dummyCrossTick [0].gameObject.SetActive (false);
-					starHolders [1].sprite = noStar;
+					if (objectivesCompletedCount <= 1)
+						starHolders [1].sprite = noStar;
 				});
 				yield return new WaitForSeconds (0.2f);
 				dummyCrossTick [2].rectTransform.DOAnchorPos (endPositions_Ticks[2], 0.1f).OnComplete (delegate {

@@ -22,6 +22,9 @@ public class LeaderboardEntry_UI : MonoBehaviour
 
 	private int currentLeaderboard;
 
+	// The user id whose name lookup failed last; the retry looks it up again.
+	private string retryUserId;
+
 	[Tooltip("0-AllTime, 1-Weekly, 2-Daily")]
 	public string[] rankString = new string[3];
 	public string[] scoreString = new string[3];
@@ -113,6 +116,7 @@ public class LeaderboardEntry_UI : MonoBehaviour
 			result = SocialFeatures.allUsersInLeaderboardDict[userId].userName;
 			CancelInvoke();
 		} catch(KeyNotFoundException){
+			retryUserId = userId;
 			Invoke("getUsernameFromDictionaryRepeater", 1.0f);
 			return "XXX";
 		}
@@ -122,9 +126,11 @@ public class LeaderboardEntry_UI : MonoBehaviour
 
 	private void getUsernameFromDictionaryRepeater()
 	{
-		// The retry always reads the non-player id for the last shown leaderboard, even when the
-		// failed lookup was for the player row. Its result is not written to the text.
-		getUsernameFromDictionary(userIdString[currentLeaderboard]);
+		// The retry reads the id whose lookup failed. Its result replaces only the placeholder, so
+		// the player's own row keeps "YOU".
+		string result = getUsernameFromDictionary(retryUserId);
+		if(userNameText.text == "XXX")
+			userNameText.text = result;
 	}
 
     void Start()

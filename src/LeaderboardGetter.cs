@@ -68,18 +68,18 @@ public class LeaderboardGetter : MonoBehaviour
 	void Update()
 	{
 		// While the unavailable section is up, this polls every frame and switches to the first
-		// board that has loaded, in the order daily, all-time, weekly.
+		// board that has loaded with scores, in the order daily, all-time, weekly.
 		if(noLeaderboardsShown)
         {
-			if(SocialFeatures.gotLeaderboard_Daily)
+			if(SocialFeatures.gotLeaderboard_Daily && SocialFeatures.dailyData.ApproximateCount > 0)
 			{
 				showLeaderboard(2);
 			}
-			else if(SocialFeatures.gotLeaderboard_AllTime)
+			else if(SocialFeatures.gotLeaderboard_AllTime && SocialFeatures.allTimeData.ApproximateCount > 0)
 			{
 				showLeaderboard(0);
 			}
-			else if(SocialFeatures.gotLeaderboard_Weekly)
+			else if(SocialFeatures.gotLeaderboard_Weekly && SocialFeatures.weeklyData.ApproximateCount > 0)
 			{
 				showLeaderboard(1);
 			}
@@ -397,6 +397,7 @@ public class LeaderboardGetter : MonoBehaviour
         else
         {
             leaderboardUnavailable_Offline.SetActive(false);
+            leaderboardUnavailableMsg.gameObject.SetActive(true);
 
             if (SocialFeatures.isUserLoggedInPlayGameServices)
             {

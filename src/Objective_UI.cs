@@ -100,11 +100,14 @@ public class Objective_UI : MonoBehaviour
 
             if (showCompletionStatusInColor)
             {
-                // Only failure sets a colour, to red. Success keeps whatever colour the text
-                // already had.
+                // Failure is red and success green.
                 if (!wasObjectiveAchieved())
                 {
                     objectiveMsg.color = Color.red;
+                }
+                else
+                {
+                    objectiveMsg.color = Color.green;
                 }
             }
                 

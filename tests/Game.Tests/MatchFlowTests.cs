@@ -123,7 +123,8 @@ public class MatchFlowTests
 
     // Over end, as endOf_NPC_Anims reaches it after the sixth ball: the over's runs are booked
     // against the bowler type that bowled it, the next bowler alternates pace (squad slots 0-1)
-    // and spin (off spin 2-3, leg spin 4-5), the board shows him; the back key continues. The last
+    // and spin (off spin 2-3, leg spin 4-5), the board shows him (its switch swaps the panels);
+    // the back key continues. The last
     // over is in Champions Trophy mode: the chase line, and the over counted for the ads.
     [Fact]
     public void overEndBooksTheOverAndChangesBowler()
@@ -153,6 +154,13 @@ public class MatchFlowTests
             Assert.Equal(game.currentBowler, ui.bowlerType.text);
             Assert.Equal(over == 5 ? 1 : 0, AdController.instance.endOfOverCounter);
             Assert.Equal(over == 5, ui.overChange_UI.objectives_CT_ModeGO.activeSelf);
+            if (over == 1)
+            {
+                // The board's switch button swaps the bowler details and the team sheet.
+                bool details = ui.bowlerBatsmanDetailsParent.activeSelf;
+                ui.overChangeSwitchDisplay();
+                Assert.True(ui.bowlerBatsmanDetailsParent.activeSelf != details && ui.teamSheetParent.activeSelf == details);
+            }
 
             EngineHost.pressKey(KeyCode.Escape);
             Host.step();

@@ -212,6 +212,21 @@ public class MatchResultTests
         Assert.Equal(Enum.GetValues(typeof(ObjectiveType)).Length, limits.Count + 2);
     }
 
+    // A catch ends a boundary run, and a very late touch off the bat scores nothing.
+    [Fact]
+    public void aCatchEndsTheBoundaryRunAndAVeryLateTouchScoresNothing()
+    {
+        startMatch("career");
+        shot(StaticStates.ShotTime.FOUR);
+        shot(StaticStates.ShotTime.LATE_OUT);
+        game.outFlag = false;
+        shot(StaticStates.ShotTime.FOUR);
+        Assert.False(game.objectiveChecker(ObjectiveType.CONSECUTIVE_BOUNDARY_COUNT, 2));
+        shot(StaticStates.ShotTime.VERY_LATE);
+        Assert.True(game.teamRuns == 8 && game.lastBallRuns == 0);
+        Assert.Empty(EngineHost.errors);
+    }
+
     // A hit off the bat: its runs now, its counts when the delayed handler runs a second later.
     static void shot(StaticStates.ShotTime time)
     {
@@ -251,6 +266,29 @@ public class MatchResultTests
         Assert.Equal(new[] { 3, 0, 0, 2 }, temp);
         Assert.Equal(new[] { 3, 3, 3, 3 }, best);
         Assert.Equal(new[] { true, true, false }, level.achievedObjectives);
+        Assert.Empty(EngineHost.errors);
+    }
+
+    // A win with the first objective failed and the other two met: the crosses gather and split,
+    // and the two stars won stay golden.
+    [Fact]
+    public void gameOverKeepsTheStarsWonWhenTheFirstObjectiveFailed()
+    {
+        TestWorld.enterMatch(2);
+        Host.step(2);
+        LevelMaker level = game.gameLevel;
+        level.star1_matchObjective = ObjectiveType.RUN_TARGET;
+        level.star1_matchObjectiveValue = 1;
+        level.star2_matchObjective = ObjectiveType.RUN_TARGET;
+        level.star2_matchObjectiveValue = 0;
+        level.star3_matchObjective = ObjectiveType.MAX_DOTS;
+        level.star3_matchObjectiveValue = 0;
+        game.currentGameResult = FullGameManager.GameResult.WIN;
+        game.acceptDefeatCoroutineCaller(0, 0);
+        Host.step(300);
+        GameOver_UI screen = FullGameUI.instance.gameOver_UI;
+        Assert.Equal(new[] { false, true, true }, screen.tickStatus);
+        Assert.Equal(new[] { true, true, false }, Array.ConvertAll(screen.starHolders, star => star.sprite == screen.goldenStar));
         Assert.Empty(EngineHost.errors);
     }
 

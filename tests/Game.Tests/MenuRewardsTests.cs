@@ -75,6 +75,16 @@ public class MenuRewardsTests
         Host.step(150);
         float sector = 360f / wheel.options;
         Assert.Equal(360f - (wheel.winner * sector - sector / 2), wheel.wheel.eulerAngles.z, 2);
+
+        // Space spins it too, but not again while it turns.
+        EngineHost.pressKey(KeyCode.Space);
+        Host.step();
+        DG.Tweening.Tweener spin = wheel.spinTweener;
+        EngineHost.pressKey(KeyCode.Space);
+        Host.step();
+        Assert.Same(spin, wheel.spinTweener);
+        Host.step(150);
+        Assert.False(wheel.spinning);
         Assert.Empty(EngineHost.errors);
     }
 
@@ -113,6 +123,10 @@ public class MenuRewardsTests
     public void challengerScreenPlaysToWin()
     {
         menuWithStars();
+        // The end times show 5h30m ahead of UTC on a device in any zone.
+        string zone = System.Environment.GetEnvironmentVariable("TZ");
+        System.Environment.SetEnvironmentVariable("TZ", "America/New_York");
+        System.TimeZoneInfo.ClearCachedData();
         try
         {
             RewardsManager.instance.jsonObject_LeaderboardGift_Daily = JsonMapper.ToObject(
@@ -121,7 +135,7 @@ public class MenuRewardsTests
             ChallengerMode_UI screen = openChallenger();
             Assert.True(screen.leaderboardGetter.leaderboardUnavailable_Offline.activeSelf);
             Assert.Same(screen.cap, screen.dailyReward_1to10.sprite);
-            Assert.StartsWith("Ends 03/05/2030", screen.timerValue.text);
+            Assert.Equal("Ends 03/05/2030  1130hrs", screen.timerValue.text);
             screen.onValueChanged_Weekly(true);
             Assert.True(screen.tournamentOver.activeSelf);
             Assert.Same(screen.tournamentOver_Weekly, screen.tournamentOverHolder.sprite);
@@ -134,13 +148,14 @@ public class MenuRewardsTests
             Util.online = true;
             screen.onValueChanged_Monthly(true);
             Assert.Equal("Log in to access leaderboards", screen.leaderboardGetter.leaderboardUnavailableMsg.text);
+            Assert.True(screen.leaderboardGetter.leaderboardUnavailableMsg.gameObject.activeSelf);
             Social.signedIn = true;
             screen.playToWinProxy();
             Host.step(45);
             Assert.False(screen.popupPanel.activeSelf);
             Assert.Equal(MainMenu.PossibleMainMenuGameScreen.TIME_LEFT_POPUP, MainMenu.instance.currentGameScreen);
             Assert.StartsWith("Tournament Over", screen.timeLeftWeekly.text);
-            Assert.Contains("03/05/2030", screen.timeLeftDaily.text);
+            Assert.Equal("1130hrs   03/05/2030", screen.timeLeftDaily.text);
             Assert.Equal(5, StoreManager.GetBalance(StoreManager.ENERGY_ITEM_ID));
 
             Assert.Empty(EngineHost.errors);
@@ -152,7 +167,12 @@ public class MenuRewardsTests
             Assert.Equal(SuperGameManager.GameModes.REWARDS_MODE, SuperGameManager.instance.currentGame);
             Assert.True(PlayerManager.instance.isGameTournament);
         }
-        finally { offline(); }
+        finally
+        {
+            offline();
+            System.Environment.SetEnvironmentVariable("TZ", zone);
+            System.TimeZoneInfo.ClearCachedData();
+        }
     }
 
     // Job 7: signed in with no board yet the board says "Loading"; the daily board the service hands in then shows its
@@ -185,6 +205,35 @@ public class MenuRewardsTests
             screen.onValueChanged_Weekly(true);
             Assert.Equal("20 YOU 55", show(rows[9]));
             Assert.Equal("9 XXX 920", show(rows[8]));
+
+            // A name that arrives later shows on the next retry; the player's row stays "YOU".
+            SocialFeatures.allUsersInLeaderboardDict["u9"] = new SocialFeatures.LeaderboardUser { userName = "Ida" };
+            SocialFeatures.allUsersInLeaderboardDict["u10"] = new SocialFeatures.LeaderboardUser { userName = "Ned" };
+            Host.step(45);
+            Assert.Equal("9 Ida 920", show(rows[8]));
+            Assert.Equal("20 YOU 55", show(rows[9]));
+            Assert.Empty(EngineHost.errors);
+        }
+        finally { offline(); }
+    }
+
+    // A daily board loaded without scores gives way to the weekly one that has them.
+    [Fact]
+    public void anEmptyDailyBoardGivesWayToTheWeekly()
+    {
+        menuWithStars();
+        try
+        {
+            Util.online = true;
+            Social.signedIn = true;
+            LeaderboardGetter boards = openChallenger().leaderboardGetter;
+            SocialFeatures.dailyData = board(0, 1);
+            SocialFeatures.weeklyData = board(10, 2);
+            SocialFeatures.loadLeaderboardData_Daily();
+            SocialFeatures.loadLeaderboardData_Weekly();
+            Host.step(3);
+            Assert.True(boards.leaderboardBody.activeSelf);
+            Assert.Equal("2 YOU 990", show(boards.leaderboardEntry[1]));
             Assert.Empty(EngineHost.errors);
         }
         finally { offline(); }
@@ -209,6 +258,19 @@ public class MenuRewardsTests
         Assert.Same(sound.onSprite, sound.checkMarkImage.sprite);
         sound.toggle.isOn = false;
         Assert.Same(sound.offSprite, sound.checkMarkImage.sprite);
+        Assert.Equal(0, PlayerPrefs.GetInt("SoundStatus"));
+
+        // A switch whose toggle and checkmark are left for the script to find.
+        GameObject bare = new GameObject("bare");
+        bare.SetActive(false);
+        bare.AddComponent<Toggle>();
+        SceneKit.blank("Checkmark", SceneKit.blank("Background", bare.AddComponent<CustomToggle>()).transform).AddComponent<Image>();
+        CustomToggle bareSwitch = bare.GetComponent<CustomToggle>();
+        bareSwitch.savingToPlayerPrefs = true;
+        bareSwitch.playerPrefString = "SoundStatus";
+        bare.SetActive(true);
+        Assert.False(bareSwitch.toggle.isOn);
+        Assert.Same(bareSwitch.offSprite, bareSwitch.checkMarkImage.sprite);
         IconsManager.instance.playButtonPressSound();
 
         ChallengerMode_UI screen = openChallenger();
