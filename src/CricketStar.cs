@@ -743,13 +743,14 @@ public class TournamentManager{
         setupTournament(teamsInTournament);
     }
     /// <summary>
-    /// Prints the full fixture list by running every round's rotation (round r uses r-1 rotations).
+    /// Prints the full fixture list by running every round's rotation, as prepareForNextMatch lays
+    /// out round r.
     /// It then puts roundNumber back to 1, so calling it does not advance the tournament.
     /// </summary>
     public void setupTournament(List<TeamDef> teamsInTournament) {
         for (int i = 1; i < teamsInTournament.Count; i++) {
             this.roundNumber = i;
-            rotateTeamsInTournament(this.roundNumber - 1);
+            rotateTeamsInTournament(this.roundNumber);
             printMatchList();
         }
         this.roundNumber = 1;

@@ -31,12 +31,13 @@ public class GreedyFloatUnit : MonoBehaviour
 
     void loadAdTexture()
     {
-        // The sprite is replaced only when the callback runs, so the button keeps its previous
-        // image until the texture arrives.
+        // The sprite is replaced only when the callback runs with a texture, so the button keeps
+        // its previous image until the texture arrives.
         GreedyGameAgent.Instance.getFloatUnitTexture(floatUnitId, (unitid, texture) =>
         { 
             this.tex = texture;
-            GetComponent<Image>().sprite = Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0.5f, 0.5f));
+            if (tex)
+                GetComponent<Image>().sprite = Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0.5f, 0.5f));
         });
     }
 

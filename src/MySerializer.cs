@@ -36,7 +36,7 @@ using UnityEngine;
                     // Any type the binder rejects throws inside the try, so Load returns null
                     // rather than a partial object.
                     bf.Binder = new SaveDataBinder(typeof(MySerializer).Assembly);
-                    FileStream fs = File.Open(file + "/" + filename, FileMode.Open);
+                    using FileStream fs = File.Open(file + "/" + filename, FileMode.Open);
                     T data = bf.Deserialize(fs) as T;
                     fs.Close();
                     return data;
@@ -58,7 +58,7 @@ using UnityEngine;
             string file = Application.persistentDataPath;
             
             BinaryFormatter bf = new BinaryFormatter();
-            FileStream fs = File.Create(file + "/" + filename);
+            using FileStream fs = File.Create(file + "/" + filename);
             bf.Serialize(fs, data);
             fs.Close();
         }

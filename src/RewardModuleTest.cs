@@ -79,7 +79,7 @@ public class RewardModuleTest : MonoBehaviour
 		campaignResponseString = SydaTec.NAZARASDK.RewardMerchandise.getCampaignsResponse();
 		Debug.Log("Campaign response - " + campaignResponseString);
 
-		JSONObject campaignResponse = new JSONObject(jsonResponse, -2, false, false);
+		JSONObject campaignResponse = new JSONObject(campaignResponseString, -2, false, false);
 
 	}
 

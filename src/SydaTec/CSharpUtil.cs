@@ -95,8 +95,9 @@ namespace SydaTec
 						}
 
 
-						// get the Iterator for the HashMap
-						AndroidJavaObject iter = hm.Call<AndroidJavaObject> ("keySet").Call<AndroidJavaObject> ("iterator");  
+						// get the Iterator for the HashMap; its wrappers are freed once the keys are read
+						using AndroidJavaObject keySet = hm.Call<AndroidJavaObject> ("keySet");
+						using AndroidJavaObject iter = keySet.Call<AndroidJavaObject> ("iterator");  
 
 						if (iter == null) {
 								return dict;
@@ -117,14 +118,17 @@ namespace SydaTec
 				public static AndroidJavaObject javaArrayFromCS (string[] values)
 				{
 
-						AndroidJavaClass arrayClass = new AndroidJavaClass ("java.lang.reflect.Array");
+						using AndroidJavaClass arrayClass = new AndroidJavaClass ("java.lang.reflect.Array");
+						using AndroidJavaClass stringClass = new AndroidJavaClass ("java.lang.String");
 						// The result is a Java String[] the same length as values; an empty input
-						// gives a zero-length array.
+						// gives a zero-length array. The helper wrappers are freed on return.
 						AndroidJavaObject arrayObject = arrayClass.CallStatic<AndroidJavaObject> ("newInstance",
-								                                new AndroidJavaClass ("java.lang.String"), values.Length);
+								                                stringClass, values.Length);
 
 						for (int i = 0; i < values.Length; ++i) {
-								arrayClass.CallStatic ("set", arrayObject, i, new AndroidJavaObject ("java.lang.String", values [i]));
+								using (var s = new AndroidJavaObject ("java.lang.String", values [i])) {
+										arrayClass.CallStatic ("set", arrayObject, i, s);
+								}
 						}
 
 						return arrayObject;
