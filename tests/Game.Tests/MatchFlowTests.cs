@@ -124,8 +124,8 @@ public class MatchFlowTests
     // Over end, as endOf_NPC_Anims reaches it after the sixth ball: the over's runs are booked
     // against the bowler type that bowled it, the next bowler alternates pace (squad slots 0-1)
     // and spin (off spin 2-3, leg spin 4-5), the board shows him (its switch swaps the panels);
-    // the back key continues. The last
-    // over is in Champions Trophy mode: the chase line, and the over counted for the ads.
+    // the back key continues. The last over is in Champions Trophy mode: the chase line, and the
+    // over counted for the ads.
     [Fact]
     public void overEndBooksTheOverAndChangesBowler()
     {
