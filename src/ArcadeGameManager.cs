@@ -168,7 +168,7 @@ public class ArcadeGameManager : MonoBehaviour
 
 	private int lastOverRuns;
 
-	private int latsOverRunsTemp;
+	private int lastOverRunsTemp;
 
 	public bool timingActivated;
 
@@ -494,7 +494,7 @@ public class ArcadeGameManager : MonoBehaviour
 			wicketkeepr1.startIdle(1, true);
 			StartCoroutine(flashTextScript.breakPanelAnim(breakPanel, inGameControlsPanel));
 			initializeTweens();
-			InAudio.Play(base.gameObject, randomCrowdChatter);
+			InAudio.Play(gameObject, randomCrowdChatter);
 			if (StaticStates.instance.gameNumber % 5 == 0 && !StaticStates.instance.player.ratingNever && StaticStates.instance.gameNumber > 1)
 			{
 				StaticStates.instance.player.timeToShowRating = true;
@@ -520,17 +520,17 @@ public class ArcadeGameManager : MonoBehaviour
 		// The sequence is built once, paused, and kept alive, so missionCompleteAnimation and
 		// runsMissionCompleteAnimation can Restart it on every mission. With auto-kill on, the
 		// first Restart after completion would act on a killed tween.
-		missionCompletionSequence = DOTween.Sequence().Pause().SetAutoKill(autoKillOnCompletion: false)
+		missionCompletionSequence = DOTween.Sequence().Pause().SetAutoKill(false)
 			.Append(missionPanelRt.DOAnchorPos(new Vector2(0f, -3f), 0.1f).SetEase(Ease.Linear))
 			.Insert(1.2f, missionPanelCg.DOFade(0f, 0.2f))
 			.OnComplete(delegate
 			{
-				missionCompletionPanel.SetActive(value: false);
+				missionCompletionPanel.SetActive(false);
 			});
 		// From() makes the tween slide the notification in from 200 to the right to its placed
 		// position. Auto-kill is off so powerupNotificatonAnim can Restart it for each powerup.
 		powerupNotificationTween = powerupNotificationRT.DOAnchorPosX(200f, 0.3f).From().SetEase(Ease.OutBack)
-			.SetAutoKill(autoKillOnCompletion: false)
+			.SetAutoKill(false)
 			.Pause();
 	}
 
@@ -565,15 +565,15 @@ public class ArcadeGameManager : MonoBehaviour
 			opponentNameBP.text = StaticStates.instance.opponentTeam.fullName;
 			playerRunsInBallsBP.text = "0* (0)";
 			battingStyleBP.text = "RHB";
-			Texture2D texture2D = new Texture2D(128, 128);
+			Texture2D profileTexture = new Texture2D(128, 128);
 			// LoadImage replaces the 128x128 placeholder with the decoded picture's own size. The
 			// height check keeps the default sprite when no picture, or one shorter than 128, was
 			// stored, because Sprite.Create would fail on a rect larger than the texture.
-			texture2D.LoadImage(StaticStates.instance.player.userProfilePicture);
-			if (texture2D.height > 127)
+			profileTexture.LoadImage(StaticStates.instance.player.userProfilePicture);
+			if (profileTexture.height > 127)
 			{
-				userProfilePicture.sprite = Sprite.Create(texture2D, new Rect(0f, 0f, 128f, 128f), new Vector2(57f, 57f));
-				userProfilePictureBP.sprite = Sprite.Create(texture2D, new Rect(0f, 0f, 128f, 128f), new Vector2(77f, 77f));
+				userProfilePicture.sprite = Sprite.Create(profileTexture, new Rect(0f, 0f, 128f, 128f), new Vector2(57f, 57f));
+				userProfilePictureBP.sprite = Sprite.Create(profileTexture, new Rect(0f, 0f, 128f, 128f), new Vector2(77f, 77f));
 			}
 			if (StaticStates.myGameType == StaticStates.GameType.CHALLENGE_MODE_ACCEPT)
 			{
@@ -597,13 +597,13 @@ public class ArcadeGameManager : MonoBehaviour
 			battingStyleBP.text = "RHB";
 			playerNameUI.text = "Andy";
 			highScoreUI.text = "0";
-			runsMission3dText.SetActive(value: false);
+			runsMission3dText.SetActive(false);
 			runMissionBP.text = "No Missions Available";
-			runMissionStarsGO.SetActive(value: false);
-			checkMark.SetActive(value: false);
-			crossMark.SetActive(value: false);
-			runMissionCompletionShine.SetActive(value: false);
-			pauseButton.gameObject.SetActive(value: false);
+			runMissionStarsGO.SetActive(false);
+			checkMark.SetActive(false);
+			crossMark.SetActive(false);
+			runMissionCompletionShine.SetActive(false);
+			pauseButton.gameObject.SetActive(false);
 		}
 		flashTextScript.setMatchDisplay();
 		updateSwingAssistCount();
@@ -611,10 +611,9 @@ public class ArcadeGameManager : MonoBehaviour
 		bowlingStyle.text = currentBowler;
 		playerRunsUI.text = "0* (0)";
 		strikeRateUI.text = "0";
-		Text[] uIBallRunsUI = UIBallRunsUI;
-		for (int i = 0; i < uIBallRunsUI.Length; i++)
+		for (int i = 0; i < UIBallRunsUI.Length; i++)
 		{
-			uIBallRunsUI[i].text = string.Empty;
+			UIBallRunsUI[i].text = string.Empty;
 		}
 	}
 
@@ -625,9 +624,9 @@ public class ArcadeGameManager : MonoBehaviour
 	/// </summary>
 	private void setupBowler()
 	{
-		// num is 1 or 2. It decides the arm (1 = right), the new fast bowler's number, and,
+		// coinToss is 1 or 2. It decides the arm (1 = right), the new fast bowler's number, and,
 		// outside the tutorial and first ball, around the wicket (2 = OTW).
-		int num = UnityEngine.Random.Range(1, 3);
+		int coinToss = UnityEngine.Random.Range(1, 3);
 		if (myBallsFaced == 0)
 		{
 			if (!StaticStates.instance.player.tutorialMode)
@@ -674,7 +673,7 @@ public class ArcadeGameManager : MonoBehaviour
 				}
 				else
 				{
-					if (num == 1)
+					if (coinToss == 1)
 					{
 						currentBowlerNumber = 1;
 					}
@@ -685,7 +684,7 @@ public class ArcadeGameManager : MonoBehaviour
 					currentBowler = "F";
 				}
 			}
-			if (num % 2 == 0)
+			if (coinToss % 2 == 0)
 			{
 				OTW = true;
 			}
@@ -704,7 +703,7 @@ public class ArcadeGameManager : MonoBehaviour
 			currentBowlerNumber = 1;
 			currentBowler = "F";
 		}
-		if (num == 1)
+		if (coinToss == 1)
 		{
 			rightArmBowler = true;
 		}
@@ -725,9 +724,7 @@ public class ArcadeGameManager : MonoBehaviour
 		{
 			// For a left-arm bowler the off- and leg-spin labels are swapped, since the ball turns
 			// the other way. Fast stays "F".
-			string text = "F";
-			text = ((!(currentBowler == "OS")) ? ((!(currentBowler == "LS")) ? "F" : "OS") : "LS");
-			bowlingStyle.text = text;
+			bowlingStyle.text = currentBowler == "OS" ? "LS" : (currentBowler == "LS" ? "OS" : "F");
 		}
 		if (currentBowler == "OS")
 		{
@@ -798,7 +795,7 @@ public class ArcadeGameManager : MonoBehaviour
 		}
 		// Low form means a fill of 0.2 or less. That enables the LBW dismissal and is passed on to
 		// the batsman and fielders.
-		lowForm = ((!(formFillAmount <= 0.2f)) ? false : true);
+		lowForm = formFillAmount <= 0.2f;
 		camera2.startIdle(deliveryNumber, deliverySpeed, spinBowler, myBallsFaced);
 		bowler1.startRunup(deliveryNumber, deliverySpeed, spinBowler);
 		spinDelivery1.setDelivery(deliveryNumber, deliverySpeed);
@@ -848,9 +845,9 @@ public class ArcadeGameManager : MonoBehaviour
 	/// sound and run value are set here. Scoring, multipliers and form follow 0.3 s later in
 	/// ballConnectedDelayed, which reads the same StaticStates.myShotTime.
 	/// </summary>
-	public void ballConnected(string s)
+	public void ballConnected(string hitTag)
 	{
-		if (s.Equals("Bat"))
+		if (hitTag.Equals("Bat"))
 		{
 			if (StaticStates.myShotTime == StaticStates.ShotTime.VERY_LATE)
 			{
@@ -858,37 +855,37 @@ public class ArcadeGameManager : MonoBehaviour
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.LATE_OUT || StaticStates.myShotTime == StaticStates.ShotTime.OFFENSIVE_WRONG_SIDE || StaticStates.myShotTime == StaticStates.ShotTime.LATE_OUT_RIGHT_SIDE || StaticStates.myShotTime == StaticStates.ShotTime.DEFENSIVE_WRONG_SIDE)
 			{
-				InAudio.Play(base.gameObject, shotLateCut);
+				InAudio.Play(gameObject, shotLateCut);
 				eachBallRunAdd = -1;
 				// A mistimed edge is a catch. "OUT", the scoreboard and the multiplier reset come
 				// in ballConnectedDelayed, and instanceEnd then sees outFlag.
 				outFlag = true;
 				currentOutType = OutType.CATCH;
-				InAudio.Play(base.gameObject, crowdMissOoh);
+				InAudio.Play(gameObject, crowdMissOoh);
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.SIX || StaticStates.myShotTime == StaticStates.ShotTime.SUPER_SHOT)
 			{
-				InAudio.Play(base.gameObject, shot6);
+				InAudio.Play(gameObject, shot6);
 				eachBallRunAdd = 6;
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.FOUR)
 			{
-				InAudio.Play(base.gameObject, shot4);
+				InAudio.Play(gameObject, shot4);
 				eachBallRunAdd = 4;
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.THREE)
 			{
-				InAudio.Play(base.gameObject, shot3);
+				InAudio.Play(gameObject, shot3);
 				eachBallRunAdd = 3;
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.TWO)
 			{
-				InAudio.Play(base.gameObject, shot2);
+				InAudio.Play(gameObject, shot2);
 				eachBallRunAdd = 2;
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.ONE)
 			{
-				InAudio.Play(base.gameObject, shot1);
+				InAudio.Play(gameObject, shot1);
 				eachBallRunAdd = 1;
 			}
 			else if (StaticStates.myShotTime == StaticStates.ShotTime.NOT_ATTEMPTED)
@@ -900,7 +897,7 @@ public class ArcadeGameManager : MonoBehaviour
 			// after the shot plays out.
 			Invoke("ballConnectedDelayed", 0.3f);
 		}
-		else if (s.Equals("Stumps"))
+		else if (hitTag.Equals("Stumps"))
 		{
 			eachBallRunAdd = -1;
 			flashTextScript.flashTextAndGo("OUT");
@@ -911,7 +908,7 @@ public class ArcadeGameManager : MonoBehaviour
 			Invoke("instanceEnd", 1f);
 			resetMultiplierFlags();
 		}
-		else if (s.Equals("ShotMiss"))
+		else if (hitTag.Equals("ShotMiss"))
 		{
 			if (StaticStates.myShotTime == StaticStates.ShotTime.VERY_EARLY_MISS)
 			{
@@ -921,7 +918,7 @@ public class ArcadeGameManager : MonoBehaviour
 			{
 				flashTextScript.flashTextAndGo("Late");
 			}
-			InAudio.Play(base.gameObject, crowdMissOoh);
+			InAudio.Play(gameObject, crowdMissOoh);
 			flashTextScript.showMissRemark();
 			strikeRate();
 			updateScoreBoard();
@@ -929,12 +926,12 @@ public class ArcadeGameManager : MonoBehaviour
 			resetMultiplierFlags();
 			formFillAmount = formControl.formChange(-0.4f);
 		}
-		else if (s.Equals("Body"))
+		else if (hitTag.Equals("Body"))
 		{
 			if (lowForm)
 			{
 				flashTextScript.flashTextAndGo("LBW");
-				InAudio.Play(base.gameObject, howazzat);
+				InAudio.Play(gameObject, howazzat);
 				outFlag = true;
 				currentOutType = OutType.LBW;
 			}
@@ -952,7 +949,7 @@ public class ArcadeGameManager : MonoBehaviour
 			{
 				flashTextScript.showMissRemark();
 			}
-			InAudio.Play(base.gameObject, crowdMissOoh);
+			InAudio.Play(gameObject, crowdMissOoh);
 			strikeRate();
 			updateScoreBoard();
 			resetMultiplierFlags();
@@ -984,7 +981,7 @@ public class ArcadeGameManager : MonoBehaviour
 		}
 		else if (StaticStates.myShotTime == StaticStates.ShotTime.SIX || StaticStates.myShotTime == StaticStates.ShotTime.SUPER_SHOT)
 		{
-			InAudio.Play(base.gameObject, crowdBoundary);
+			InAudio.Play(gameObject, crowdBoundary);
 			addMyRuns(6);
 			if (sixMultiplierOn)
 			{
@@ -1006,7 +1003,7 @@ public class ArcadeGameManager : MonoBehaviour
 		}
 		else if (StaticStates.myShotTime == StaticStates.ShotTime.FOUR)
 		{
-			InAudio.Play(base.gameObject, crowdBoundary);
+			InAudio.Play(gameObject, crowdBoundary);
 			addMyRuns(4);
 			if (fourMultiplierOn)
 			{
@@ -1071,7 +1068,7 @@ public class ArcadeGameManager : MonoBehaviour
 		if (powerupActivated)
 		{
 			powerupActivatedCount--;
-			ballFills[powerupActivatedCount].SetActive(value: false);
+			ballFills[powerupActivatedCount].SetActive(false);
 			if (powerupActivatedCount == 0)
 			{
 				deactivatePowerup();
@@ -1110,8 +1107,8 @@ public class ArcadeGameManager : MonoBehaviour
 				{
 					centuryAnimationCheck = true;
 				}
-				InAudio.Play(base.gameObject, crowdMissOoh);
-				inGameControlsPanel.SetActive(value: false);
+				InAudio.Play(gameObject, crowdMissOoh);
+				inGameControlsPanel.SetActive(false);
 				Invoke("showExtraLifePanel", 1f);
 				recordOutEvent();
 			}
@@ -1122,7 +1119,7 @@ public class ArcadeGameManager : MonoBehaviour
 			else if (myRuns % 50 >= 0 && myRuns % 50 <= 5 && centuryAnimationCheck)
 			{
 				centuryAnimationCheck = false;
-				InAudio.Play(base.gameObject, crowdCenturyClapping);
+				InAudio.Play(gameObject, crowdCenturyClapping);
 				flashTextScript.flashTextAndAdd(myRuns, 200, 1);
 				updateScoreBoard();
 				StartCoroutine(batsmanCenturyCelebration(UnityEngine.Random.Range(0, 2)));
@@ -1156,8 +1153,8 @@ public class ArcadeGameManager : MonoBehaviour
 				{
 					centuryAnimationCheck = true;
 				}
-				InAudio.Play(base.gameObject, crowdMissOoh);
-				inGameControlsPanel.SetActive(value: false);
+				InAudio.Play(gameObject, crowdMissOoh);
+				inGameControlsPanel.SetActive(false);
 				// Only reached while the result is NO_RSULT, meaning balls remain and the target
 				// is not passed. Being out level with the opponent's score is a draw, anything
 				// lower a loss. The extra-life panel reads this to choose its message.
@@ -1178,7 +1175,7 @@ public class ArcadeGameManager : MonoBehaviour
 			else if (myRuns % 50 >= 0 && myRuns % 50 <= 5 && centuryAnimationCheck)
 			{
 				centuryAnimationCheck = false;
-				InAudio.Play(base.gameObject, crowdCenturyClapping);
+				InAudio.Play(gameObject, crowdCenturyClapping);
 				flashTextScript.flashTextAndAdd(myRuns, 200, 1);
 				updateScoreBoard();
 				StartCoroutine(batsmanCenturyCelebration(UnityEngine.Random.Range(0, 2)));
@@ -1199,15 +1196,15 @@ public class ArcadeGameManager : MonoBehaviour
 			{
 				centuryAnimationCheck = true;
 			}
-			InAudio.Play(base.gameObject, crowdMissOoh);
-			inGameControlsPanel.SetActive(value: false);
+			InAudio.Play(gameObject, crowdMissOoh);
+			inGameControlsPanel.SetActive(false);
 			Invoke("showExtraLifePanel", 1f);
 			recordOutEvent();
 		}
 		else if (myRuns % 50 >= 0 && myRuns % 50 <= 5 && centuryAnimationCheck)
 		{
 			centuryAnimationCheck = false;
-			InAudio.Play(base.gameObject, crowdCenturyClapping);
+			InAudio.Play(gameObject, crowdCenturyClapping);
 			flashTextScript.flashTextAndAdd(myRuns, 200, 1);
 			updateScoreBoard();
 			StartCoroutine(batsmanCenturyCelebration(UnityEngine.Random.Range(0, 2)));
@@ -1284,59 +1281,59 @@ public class ArcadeGameManager : MonoBehaviour
 		strikeRateRP.text = ((int)myStrikeRate).ToString();
 		multiplierRP.text = "x" + StaticStates.instance.player.arcadeMultiplier;
 		hiScoreRP.text = StaticStates.instance.player.arcadeHighScore.ToString();
-		InAudio.Play(base.gameObject, moneyCounter);
-		int tempCurrScore2 = 0;
+		InAudio.Play(gameObject, moneyCounter);
+		int tempCurrScore = 0;
 		// Each counter tweens a local from 0 to its total over 2 s and writes the text on each
 		// update, so the panel counts up.
-		DOTween.To(() => tempCurrScore2, delegate(int x)
+		DOTween.To(() => tempCurrScore, delegate(int value)
 		{
-			tempCurrScore2 = x;
+			tempCurrScore = value;
 		}, currentScore, 2f).OnUpdate(delegate
 		{
-			currentScoreRP.text = tempCurrScore2.ToString();
+			currentScoreRP.text = tempCurrScore.ToString();
 		});
 		int tempCoinCurrency = 0;
-		DOTween.To(() => tempCoinCurrency, delegate(int x)
+		DOTween.To(() => tempCoinCurrency, delegate(int value)
 		{
-			tempCoinCurrency = x;
+			tempCoinCurrency = value;
 		}, flashTextScript.coinCurrencyEarned, 2f).OnUpdate(delegate
 		{
 			coinsCurrencyEarnedRP.text = tempCoinCurrency.ToString();
 		});
-		int tempMedalCurrency2 = 0;
-		DOTween.To(() => tempMedalCurrency2, delegate(int x)
+		int tempMedalCurrency = 0;
+		DOTween.To(() => tempMedalCurrency, delegate(int value)
 		{
-			tempMedalCurrency2 = x;
+			tempMedalCurrency = value;
 		}, flashTextScript.medalCurrencyEarned, 2f).OnUpdate(delegate
 		{
-			medalCurrencyEarnedRP.text = tempMedalCurrency2.ToString();
+			medalCurrencyEarnedRP.text = tempMedalCurrency.ToString();
 		});
 		if (lifetimeMissionsCompletedList.Count != 0)
 		{
-			misisonNotifierRP.SetActive(value: true);
+			misisonNotifierRP.SetActive(true);
 			misisonNameRPCG.alpha = 0f;
 			missionNameRP.text = lifetimeMissionsCompletedList[0];
 			int missionCount = lifetimeMissionsCompletedList.Count;
-			int x = 1;
+			int nextMission = 1;
 			// One fade per completed mission. After each loop the next name is swapped in, so the
-			// names show in turn. x starts at 1 because entry 0 is set above.
+			// names show in turn. nextMission starts at 1 because entry 0 is set above.
 			misisonNameRPCG.DOFade(1f, 1.2f).SetLoops(missionCount).OnStepComplete(delegate
 			{
-				if (x < missionCount)
+				if (nextMission < missionCount)
 				{
-					missionNameRP.text = lifetimeMissionsCompletedList[x];
-					x++;
+					missionNameRP.text = lifetimeMissionsCompletedList[nextMission];
+					nextMission++;
 				}
 			});
 		}
 		else
 		{
-			misisonNotifierRP.SetActive(value: false);
+			misisonNotifierRP.SetActive(false);
 		}
-		extraLifePanel.SetActive(value: false);
+		extraLifePanel.SetActive(false);
 		camera2.gameObject.GetComponent<BoxBlur>().deactivateBoxBlur();
-		runsMission3dText.SetActive(value: false);
-		rewardsPanel.SetActive(value: true);
+		runsMission3dText.SetActive(false);
+		rewardsPanel.SetActive(true);
 		checkForRating();
 		// A century together with a high score gets the larger celebration. centuryScored is not
 		// set anywhere in this file.
@@ -1401,11 +1398,11 @@ public class ArcadeGameManager : MonoBehaviour
 			headingCRP.text = "Draw";
 			challengeFeeCRP = 50;
 		}
-		tbdCRP.SetActive(value: false);
+		tbdCRP.SetActive(false);
 		int tempChallengeFee = 0;
-		DOTween.To(() => tempChallengeFee, delegate(int x)
+		DOTween.To(() => tempChallengeFee, delegate(int value)
 		{
-			tempChallengeFee = x;
+			tempChallengeFee = value;
 		}, challengeFeeCRP, 2f).OnUpdate(delegate
 		{
 			challengeFeeCRPText.text = tempChallengeFee.ToString();
@@ -1426,37 +1423,37 @@ public class ArcadeGameManager : MonoBehaviour
 		saveGame();
 		matchFeeCRP = flashTextScript.coinCurrencyEarned;
 		totalFeeCRP = matchFeeCRP + challengeFeeCRP;
-		InAudio.Play(base.gameObject, moneyCounter);
+		InAudio.Play(gameObject, moneyCounter);
 		int tempMatchFee = 0;
-		DOTween.To(() => tempMatchFee, delegate(int x)
+		DOTween.To(() => tempMatchFee, delegate(int value)
 		{
-			tempMatchFee = x;
+			tempMatchFee = value;
 		}, matchFeeCRP, 2f).OnUpdate(delegate
 		{
 			matchFeeCRPText.text = tempMatchFee.ToString();
 		});
 		if (lifetimeMissionsCompletedList.Count != 0)
 		{
-			totalFeeCRP_GO.SetActive(value: false);
-			missionStarsCRP_GO.SetActive(value: true);
-			misisonNotifierCRP.SetActive(value: true);
-			misisonNotifierCRP.SetActive(value: true);
+			totalFeeCRP_GO.SetActive(false);
+			missionStarsCRP_GO.SetActive(true);
+			misisonNotifierCRP.SetActive(true);
+			misisonNotifierCRP.SetActive(true);
 			misisonNameCRP_CG.alpha = 0f;
 			missionNameCRP.text = lifetimeMissionsCompletedList[0];
 			int missionCount = lifetimeMissionsCompletedList.Count;
-			int x = 1;
+			int nextMission = 1;
 			misisonNameCRP_CG.DOFade(1f, 1.2f).SetLoops(missionCount).OnStepComplete(delegate
 			{
-				if (x < missionCount)
+				if (nextMission < missionCount)
 				{
-					missionNameCRP.text = lifetimeMissionsCompletedList[x];
-					x++;
+					missionNameCRP.text = lifetimeMissionsCompletedList[nextMission];
+					nextMission++;
 				}
 			});
 			int tempMedalCurrency = 0;
-			DOTween.To(() => tempMedalCurrency, delegate(int y)
+			DOTween.To(() => tempMedalCurrency, delegate(int value)
 			{
-				tempMedalCurrency = y;
+				tempMedalCurrency = value;
 			}, flashTextScript.medalCurrencyEarned, 2f).OnUpdate(delegate
 			{
 				medalCurrencyEarnedCRP.text = tempMedalCurrency.ToString();
@@ -1464,23 +1461,23 @@ public class ArcadeGameManager : MonoBehaviour
 		}
 		else
 		{
-			totalFeeCRP_GO.SetActive(value: true);
-			missionStarsCRP_GO.SetActive(value: false);
-			misisonNotifierCRP.SetActive(value: false);
+			totalFeeCRP_GO.SetActive(true);
+			missionStarsCRP_GO.SetActive(false);
+			misisonNotifierCRP.SetActive(false);
 			int tempTotalFee = 0;
-			DOTween.To(() => tempTotalFee, delegate(int x)
+			DOTween.To(() => tempTotalFee, delegate(int value)
 			{
-				tempTotalFee = x;
+				tempTotalFee = value;
 			}, totalFeeCRP, 2f).OnUpdate(delegate
 			{
 				totalFeeCRPText.text = tempTotalFee.ToString();
 			});
 		}
-		inGameControlsPanel.SetActive(value: false);
-		extraLifePanel.SetActive(value: false);
+		inGameControlsPanel.SetActive(false);
+		extraLifePanel.SetActive(false);
 		camera2.gameObject.GetComponent<BoxBlur>().deactivateBoxBlur();
-		runsMission3dText.SetActive(value: false);
-		challengeRP.SetActive(value: true);
+		runsMission3dText.SetActive(false);
+		challengeRP.SetActive(true);
 		checkForRating();
 		flashTextScript.victoryPanelHeaderFlash(headingCRP, headingBgCRP);
 	}
@@ -1491,7 +1488,7 @@ public class ArcadeGameManager : MonoBehaviour
 
 	public void gameEndRewardPanelContinue()
 	{
-		InAudio.Play(base.gameObject, buttonPress);
+		InAudio.Play(gameObject, buttonPress);
 		// An interstitial is shown only once 60 or more runs have been scored since the last one
 		// (counted over games by endGame and endChallengeGame). The counter is cleared only when
 		// an ad is actually shown.
@@ -1500,19 +1497,19 @@ public class ArcadeGameManager : MonoBehaviour
 			StaticStates.instance.runsSinceAd = 0;
 			GenericAdManager.instance.showInterstitialAd();
 		}
-		rewardsPanel.SetActive(value: false);
+		rewardsPanel.SetActive(false);
 		SceneManager.LoadScene("MainMenu");
 	}
 
 	public void playArcadeAgain()
 	{
-		InAudio.Play(base.gameObject, buttonPress);
+		InAudio.Play(gameObject, buttonPress);
 		if (GenericAdManager.instance.isInterstitialAdLoaded() && StaticStates.instance.runsSinceAd >= 60)
 		{
 			StaticStates.instance.runsSinceAd = 0;
 			GenericAdManager.instance.showInterstitialAd();
 		}
-		rewardsPanel.SetActive(value: false);
+		rewardsPanel.SetActive(false);
 		// The game number is saved before reloading, so the next match's speed table and rating
 		// check in Start see it.
 		StaticStates.instance.gameNumber++;
@@ -1522,21 +1519,21 @@ public class ArcadeGameManager : MonoBehaviour
 
 	private IEnumerator tournamentVictoryAnimation()
 	{
-		batsman1.gameObject.SetActive(value: false);
+		batsman1.gameObject.SetActive(false);
 		batsman1.batsmanSnapTo(new Vector3(5.6f, 0f, 8.66f), new Vector3(0f, 8.61f, 0f));
 		camera2.cameraSnapTo(new Vector3(5.5f, 0.17f, 8.4f), new Vector3(350f, 8.1f, 0f), 60f);
 		fielders3Controller.deactivateAllFielders();
-		wicketkeepr1.gameObject.SetActive(value: false);
+		wicketkeepr1.gameObject.SetActive(false);
 		yield return new WaitForSeconds(1f);
 		batsman1.batsmanCelebration(87);
 	}
 
 	private IEnumerator normalVictoryAnimation()
 	{
-		batsman1.gameObject.SetActive(value: false);
+		batsman1.gameObject.SetActive(false);
 		camera2.cameraSnapTo(new Vector3(-0.07f, 0.15f, -1.77f), new Vector3(357.2f, 1f, 0f), 11f);
 		fielders3Controller.deactivateAllFielders();
-		wicketkeepr1.gameObject.SetActive(value: false);
+		wicketkeepr1.gameObject.SetActive(false);
 		yield return new WaitForSeconds(1f);
 		batsman1.batsmanCelebration(90);
 	}
@@ -1546,14 +1543,14 @@ public class ArcadeGameManager : MonoBehaviour
 		camera2.cameraSnapTo(new Vector3(0.8f, 0.14f, -1.38f), new Vector3(359f, 287f, 0f), 20f);
 		yield return new WaitForSeconds(0.2f);
 		batsman1.batsmanCelebration(89);
-		int[] array = new int[3] { 5, 6, 7 };
-		bowler1.bowlerCelebration(array[UnityEngine.Random.Range(0, array.Length)]);
+		int[] bowlerCelebrations = new int[3] { 5, 6, 7 };
+		bowler1.bowlerCelebration(bowlerCelebrations[UnityEngine.Random.Range(0, bowlerCelebrations.Length)]);
 	}
 
-	private IEnumerator batsmanCenturyCelebration(int x)
+	private IEnumerator batsmanCenturyCelebration(int cameraSide)
 	{
 		flashTextScript.showCenturyRemark();
-		if (x == 1)
+		if (cameraSide == 1)
 		{
 			camera2.cameraSnapTo(new Vector3(0.44f, 0.12f, -0.96f), new Vector3(350f, 279f, 0f), 60f);
 		}
@@ -1570,8 +1567,8 @@ public class ArcadeGameManager : MonoBehaviour
 		camera2.cameraSnapTo(new Vector3(0.63f, 0.12f, -1.9f), new Vector3(-3f, -25f, 0f), 20f);
 		yield return new WaitForSeconds(0.2f);
 		batsman1.batsmanCelebration(86);
-		int[] array = new int[4] { 8, 9, 10, 11 };
-		bowler1.bowlerCelebration(array[UnityEngine.Random.Range(0, array.Length)]);
+		int[] bowlerCelebrations = new int[4] { 8, 9, 10, 11 };
+		bowler1.bowlerCelebration(bowlerCelebrations[UnityEngine.Random.Range(0, bowlerCelebrations.Length)]);
 		yield return new WaitForSeconds(2f);
 		gameNotEnded();
 	}
@@ -1602,7 +1599,7 @@ public class ArcadeGameManager : MonoBehaviour
 			}
 			else
 			{
-				playerMessageSaveMe.gameObject.SetActive(value: false);
+				playerMessageSaveMe.gameObject.SetActive(false);
 			}
 		}
 		else if (StaticStates.myGameType == StaticStates.GameType.CHALLENGE_MODE_SEND)
@@ -1613,12 +1610,12 @@ public class ArcadeGameManager : MonoBehaviour
 			}
 			else
 			{
-				playerMessageSaveMe.gameObject.SetActive(value: false);
+				playerMessageSaveMe.gameObject.SetActive(false);
 			}
 		}
 		else
 		{
-			playerMessageSaveMe.gameObject.SetActive(value: false);
+			playerMessageSaveMe.gameObject.SetActive(false);
 		}
 		camera2.gameObject.GetComponent<BoxBlur>().activateBoxBlur(2, 4);
 		// The balance is a fixed 100 here, not read from the player, so from the eighth dismissal
@@ -1656,7 +1653,7 @@ public class ArcadeGameManager : MonoBehaviour
 			watchVideoButton.interactable = false;
 			watchVideoBgButton.interactable = false;
 		}
-		extraLifePanel.SetActive(value: true);
+		extraLifePanel.SetActive(true);
 		extraLifePanel.GetComponent<CanvasGroup>().alpha = 0f;
 		extraLifePanel.GetComponent<CanvasGroup>().DOFade(1f, 1f).SetEase(Ease.InQuad);
 	}
@@ -1667,7 +1664,7 @@ public class ArcadeGameManager : MonoBehaviour
 		{
 			Debug.Log("Required - " + requiredMedalCount + " total - " + totalMedalCount);
 			umpireImage.sprite = umpireDecisionCancel;
-			InAudio.Play(base.gameObject, crowdBoundary);
+			InAudio.Play(gameObject, crowdBoundary);
 			// The life is given after 1 s so the umpire's reversal sprite and crowd sound play
 			// first.
 			Invoke("getExtraLife", 1f);
@@ -1677,7 +1674,7 @@ public class ArcadeGameManager : MonoBehaviour
 	public void closeExtraLifeInsufficientFunds()
 	{
 		extraLifeInsufficientFunds.GetComponent<CanvasGroup>().alpha = 0f;
-		extraLifeInsufficientFunds.SetActive(value: false);
+		extraLifeInsufficientFunds.SetActive(false);
 	}
 
 	/// <summary>
@@ -1712,11 +1709,11 @@ public class ArcadeGameManager : MonoBehaviour
 			UIBallRunsUI[ballNumber - 1].text = "0";
 		}
 		formFillAmount = formControl.formChange(1f);
-		inGameControlsPanel.SetActive(value: true);
+		inGameControlsPanel.SetActive(true);
 		extraLifePanel.GetComponent<CanvasGroup>().DOFade(0f, 0.5f).SetEase(Ease.OutQuad)
 			.OnComplete(delegate
 			{
-				extraLifePanel.SetActive(value: false);
+				extraLifePanel.SetActive(false);
 				camera2.gameObject.GetComponent<BoxBlur>().deactivateBoxBlur();
 				gameNotEnded();
 			});
@@ -1724,7 +1721,7 @@ public class ArcadeGameManager : MonoBehaviour
 
 	public void extraLifeAcceptDefeat()
 	{
-		InAudio.Play(base.gameObject, buttonPress);
+		InAudio.Play(gameObject, buttonPress);
 		umpireImage.sprite = umpireDecisionContinue;
 		if (StaticStates.myGameType == StaticStates.GameType.CHALLENGE_MODE_SEND)
 		{
@@ -1802,7 +1799,7 @@ public class ArcadeGameManager : MonoBehaviour
 	{
 		// Runs per 100 balls. Example: 45 runs off 18 balls gives 250. Every caller runs after
 		// addMyBallsFaced, so the divisor is not zero.
-		myStrikeRate = 100f * ((float)myRuns / (float)myBallsFaced);
+		myStrikeRate = 100f * ((float)myRuns / myBallsFaced);
 	}
 
 	private void currentRunRateFunc()
@@ -1870,12 +1867,11 @@ public class ArcadeGameManager : MonoBehaviour
 	/// </summary>
 	public void playNextBall()
 	{
-		Text[] uIBallRunsUI = UIBallRunsUI;
-		for (int i = 0; i < uIBallRunsUI.Length; i++)
+		for (int i = 0; i < UIBallRunsUI.Length; i++)
 		{
-			uIBallRunsUI[i].text = string.Empty;
+			UIBallRunsUI[i].text = string.Empty;
 		}
-		InAudio.Play(base.gameObject, buttonPress);
+		InAudio.Play(gameObject, buttonPress);
 		if (runMissionCompletionShine.activeSelf)
 		{
 			runMissionShineTween.TogglePause();
@@ -1888,8 +1884,8 @@ public class ArcadeGameManager : MonoBehaviour
 
 	private void UIBreakPanelDeactivate()
 	{
-		inGameControlsPanel.SetActive(value: true);
-		breakPanel.SetActive(value: false);
+		inGameControlsPanel.SetActive(true);
+		breakPanel.SetActive(false);
 		if (!StaticStates.instance.player.tutorialMode)
 		{
 			startIdle();
@@ -1918,50 +1914,50 @@ public class ArcadeGameManager : MonoBehaviour
 		RectTransform rt = textNotificationGO.GetComponent<RectTransform>();
 		textNotification.text = s;
 		rt.anchoredPosition = new Vector2(0f, 40f);
-		textNotificationGO.SetActive(value: true);
+		textNotificationGO.SetActive(true);
 		rt.DOAnchorPos(new Vector3(0f, -10f, 0f), 0.5f).SetEase(Ease.OutBack);
 		yield return new WaitForSeconds(2.5f);
-		textNotificationGO.SetActive(value: false);
+		textNotificationGO.SetActive(false);
 	}
 
 	public IEnumerator powerupNotificatonAnim(string s)
 	{
 		powerupNotification.text = s;
-		powerupNotificationRT.gameObject.SetActive(value: true);
+		powerupNotificationRT.gameObject.SetActive(true);
 		powerupNotificationTween.Restart();
 		yield return new WaitForSeconds(3f);
-		powerupNotificationRT.gameObject.SetActive(value: false);
+		powerupNotificationRT.gameObject.SetActive(false);
 	}
 
-	private void showAvailablePowerup(int i)
+	private void showAvailablePowerup(int powerupType)
 	{
 		powerupAvailable = true;
-		string s;
-		if (i == 1)
+		string powerupName;
+		if (powerupType == 1)
 		{
 			powerupNumber = 1;
-			s = "Bounce Assist";
+			powerupName = "Bounce Assist";
 			currentPowerupImage.sprite = bounceIcon;
 		}
-		else if (i == 2)
+		else if (powerupType == 2)
 		{
 			powerupNumber = 2;
-			s = "Timing";
+			powerupName = "Timing";
 			currentPowerupImage.sprite = timingIcon;
 		}
 		else
 		{
 			powerupNumber = 3;
-			s = "Free Hit";
+			powerupName = "Free Hit";
 			currentPowerupImage.sprite = freeHitIcon;
 		}
 		// Spins the halo 400° over 3 s, three times over, building on each loop. The handle is
 		// kept so hide and deactivate can kill it.
 		bgTween = currentPowerupSun.DOLocalRotate(new Vector3(0f, 0f, 400f), 3f, RotateMode.FastBeyond360).SetLoops(3, LoopType.Incremental).SetEase(Ease.Linear);
-		currentPowerupHolder.SetActive(value: true);
+		currentPowerupHolder.SetActive(true);
 		powerupScript.showPowerup(powerupNumber);
-		StartCoroutine(powerupNotificatonAnim(s));
-		InAudio.Play(base.gameObject, powerupAppear);
+		StartCoroutine(powerupNotificatonAnim(powerupName));
+		InAudio.Play(gameObject, powerupAppear);
 	}
 
 	/// <summary>
@@ -1971,31 +1967,31 @@ public class ArcadeGameManager : MonoBehaviour
 	private void showAvailablePowerup()
 	{
 		powerupAvailable = true;
-		string s;
-		int num = UnityEngine.Random.Range(1, 100);
-		if (num <= 45)
+		string powerupName;
+		int roll = UnityEngine.Random.Range(1, 100);
+		if (roll <= 45)
 		{
 			powerupNumber = 1;
-			s = "Bounce Assist";
+			powerupName = "Bounce Assist";
 			currentPowerupImage.sprite = bounceIcon;
 		}
-		else if (num <= 80)
+		else if (roll <= 80)
 		{
 			powerupNumber = 2;
-			s = "Timing";
+			powerupName = "Timing";
 			currentPowerupImage.sprite = timingIcon;
 		}
 		else
 		{
 			powerupNumber = 3;
-			s = "Free Hit";
+			powerupName = "Free Hit";
 			currentPowerupImage.sprite = freeHitIcon;
 		}
 		bgTween = currentPowerupSun.DOLocalRotate(new Vector3(0f, 0f, 400f), 3f, RotateMode.FastBeyond360).SetLoops(3, LoopType.Incremental).SetEase(Ease.Linear);
-		currentPowerupHolder.SetActive(value: true);
+		currentPowerupHolder.SetActive(true);
 		powerupScript.showPowerup(powerupNumber);
-		StartCoroutine(powerupNotificatonAnim(s));
-		InAudio.Play(base.gameObject, powerupAppear);
+		StartCoroutine(powerupNotificatonAnim(powerupName));
+		InAudio.Play(gameObject, powerupAppear);
 	}
 
 	private void hideAvailablePowerup()
@@ -2003,7 +1999,7 @@ public class ArcadeGameManager : MonoBehaviour
 		powerupAvailable = false;
 		bgTween.Kill();
 		powerupScript.hidePowerup();
-		currentPowerupHolder.SetActive(value: false);
+		currentPowerupHolder.SetActive(false);
 	}
 
 	/// <summary>
@@ -2015,8 +2011,8 @@ public class ArcadeGameManager : MonoBehaviour
 	{
 		powerupActivated = true;
 		powerupScript.hidePowerup();
-		InAudio.Play(base.gameObject, powerupPickedUp);
-		InAudio.Play(base.gameObject, crowdCheering);
+		InAudio.Play(gameObject, powerupPickedUp);
+		InAudio.Play(gameObject, crowdCheering);
 		powerupAvailable = false;
 		if (!playerPowerParticle.isPlaying)
 		{
@@ -2025,7 +2021,7 @@ public class ArcadeGameManager : MonoBehaviour
 		RectTransform rectTransform = powerupCountBg.GetComponent<RectTransform>();
 		rectTransform.anchoredPosition = new Vector2(200f, -60f);
 		rectTransform.DOAnchorPosX(0f, 0.3f).SetEase(Ease.OutBack);
-		powerupCountBg.SetActive(value: true);
+		powerupCountBg.SetActive(true);
 		ballsSincePowerup = 0;
 		if (powerupNumber == 1)
 		{
@@ -2045,31 +2041,30 @@ public class ArcadeGameManager : MonoBehaviour
 		// Random.Range on ints excludes the top value, so the next gap is powerupActivatedCount +
 		// 3 or + 4.
 		gapBetweenPowerups = UnityEngine.Random.Range(powerupActivatedCount + 3, powerupActivatedCount + 5);
-		powerupCountBg.SetActive(value: true);
+		powerupCountBg.SetActive(true);
 		for (int i = 0; i < powerupActivatedCount; i++)
 		{
-			ballFills[i].SetActive(value: true);
+			ballFills[i].SetActive(true);
 		}
 	}
 
 	private void deactivatePowerup()
 	{
-		InAudio.Stop(base.gameObject, crowdCheering, 1f);
+		InAudio.Stop(gameObject, crowdCheering, 1f);
 		biActivted = false;
 		bgTween.Kill();
-		powerupCountBg.SetActive(value: false);
-		currentPowerupHolder.SetActive(value: false);
+		powerupCountBg.SetActive(false);
+		currentPowerupHolder.SetActive(false);
 		bouceIndicator.resetBounceIndicator();
 		playerPowerParticle.Stop();
 		timingActivated = false;
 		freeHitActivated = false;
 		powerupActivated = false;
 		powerupAvailable = false;
-		powerupCountBg.SetActive(value: false);
-		GameObject[] array = ballFills;
-		foreach (GameObject gameObject in array)
+		powerupCountBg.SetActive(false);
+		foreach (GameObject ballFill in ballFills)
 		{
-			gameObject.SetActive(value: false);
+			ballFill.SetActive(false);
 		}
 	}
 
@@ -2080,8 +2075,8 @@ public class ArcadeGameManager : MonoBehaviour
 	private void deactivateSwingPowerup()
 	{
 		swingActivated = false;
-		swingAssistIcon.SetActive(value: true);
-		directionImageGO.SetActive(value: false);
+		swingAssistIcon.SetActive(true);
+		directionImageGO.SetActive(false);
 	}
 
 	public void updateSwingAssistCount()
@@ -2105,7 +2100,7 @@ public class ArcadeGameManager : MonoBehaviour
 	private void disableSwingAssistButton()
 	{
 		swingAssistCount.text = "0";
-		activateDeactivateSwingButton(status: false);
+		activateDeactivateSwingButton(false);
 	}
 
 	/// <summary>
@@ -2373,15 +2368,15 @@ public class ArcadeGameManager : MonoBehaviour
 					}
 					else
 					{
-						crossMark.SetActive(value: true);
+						crossMark.SetActive(true);
 						updateHighScoreTarget();
 					}
 				}
 				// Once the score matches or beats the stored high score, the chase text is hidden
 				// for good.
-				if (!(currentScore < StaticStates.instance.player.arcadeHighScore))
+				if (currentScore >= StaticStates.instance.player.arcadeHighScore)
 				{
-					runsMission3dText.SetActive(value: false);
+					runsMission3dText.SetActive(false);
 				}
 				else if (highScoreReqdRateShown && tempBallsTarget > 1)
 				{
@@ -2511,8 +2506,7 @@ public class ArcadeGameManager : MonoBehaviour
 	/// </summary>
 	public void missionCompleted(string missionName)
 	{
-		bool num = StaticStates.instance.player.missionData[missionName].recordCompletion();
-		if (num)
+		if (StaticStates.instance.player.missionData[missionName].recordCompletion())
 		{
 			achievementName.text = missionName;
 			lifetimeMissionsCompletedList.Add(missionName);
@@ -2523,8 +2517,7 @@ public class ArcadeGameManager : MonoBehaviour
 
 	public void missionCompletedEnd(string missionName)
 	{
-		bool num = StaticStates.instance.player.missionData[missionName].recordCompletion();
-		if (num)
+		if (StaticStates.instance.player.missionData[missionName].recordCompletion())
 		{
 			flashTextScript.medalCurrencyEarned += StaticStates.instance.player.missionData[missionName].RewardAmount;
 			lifetimeMissionsCompletedList.Add(StaticStates.instance.player.missionData[missionName].missionName);
@@ -2533,8 +2526,7 @@ public class ArcadeGameManager : MonoBehaviour
 
 	public void lifetimeMissionValue(string missionName, int currentValue)
 	{
-		bool num = StaticStates.instance.player.missionData[missionName].updateCurrentValue(currentValue);
-		if (num)
+		if (StaticStates.instance.player.missionData[missionName].updateCurrentValue(currentValue))
 		{
 			flashTextScript.medalCurrencyEarned += StaticStates.instance.player.missionData[missionName].RewardAmount;
 			lifetimeMissionsCompletedList.Add(StaticStates.instance.player.missionData[missionName].missionName);
@@ -2545,8 +2537,8 @@ public class ArcadeGameManager : MonoBehaviour
 	{
 		missionPanelCg.alpha = 1f;
 		missionPanelRt.anchoredPosition = new Vector2(0f, 150f);
-		missionCompletionPanel.SetActive(value: true);
-		InAudio.Play(base.gameObject, missionComplete);
+		missionCompletionPanel.SetActive(true);
+		InAudio.Play(gameObject, missionComplete);
 		missionCompletionSequence.Restart();
 	}
 
@@ -2559,15 +2551,14 @@ public class ArcadeGameManager : MonoBehaviour
 			tempRunTarget = runsMissionRunTarget + 1;
 			tempBallsTarget = runsMissionBallsTarget;
 			runMission3DTextMesh.text = "target\n" + tempRunTarget + "\n in " + runsMissionBallsTarget;
-			runsMission3dText.SetActive(value: true);
-			string text = "Score " + tempRunTarget + " in " + runsMissionBallsTarget + " balls";
-			runMissionBP.text = text;
-			runMissionStarsGO.SetActive(value: false);
-			checkMark.SetActive(value: false);
-			crossMark.SetActive(value: false);
-			runMissionCompletionShine.SetActive(value: false);
+			runsMission3dText.SetActive(true);
+			runMissionBP.text = "Score " + tempRunTarget + " in " + runsMissionBallsTarget + " balls";
+			runMissionStarsGO.SetActive(false);
+			checkMark.SetActive(false);
+			crossMark.SetActive(false);
+			runMissionCompletionShine.SetActive(false);
 			runMissionShineTween = runMissionCompletionShine.GetComponent<RectTransform>().DORotate(new Vector3(0f, 0f, 359f), 5f, RotateMode.FastBeyond360).SetLoops(-1, LoopType.Incremental)
-				.SetAutoKill(autoKillOnCompletion: false)
+				.SetAutoKill(false)
 				.SetEase(Ease.Linear)
 				.Pause();
 			return;
@@ -2578,45 +2569,43 @@ public class ArcadeGameManager : MonoBehaviour
 			runsMissionBallsTarget = 30;
 			tempBallsTarget = runsMissionBallsTarget;
 			runMission3DTextMesh.text = "balls left\n" + runsMissionBallsTarget;
-			runsMission3dText.SetActive(value: true);
-			string text2 = "Hit maximum runs in " + runsMissionBallsTarget + " balls";
-			runMissionBP.text = text2;
-			runMissionStarsGO.SetActive(value: false);
-			checkMark.SetActive(value: false);
-			crossMark.SetActive(value: false);
-			runMissionCompletionShine.SetActive(value: false);
+			runsMission3dText.SetActive(true);
+			runMissionBP.text = "Hit maximum runs in " + runsMissionBallsTarget + " balls";
+			runMissionStarsGO.SetActive(false);
+			checkMark.SetActive(false);
+			crossMark.SetActive(false);
+			runMissionCompletionShine.SetActive(false);
 			return;
 		}
 		// The run mission is picked by the multiplier: multiplier 1 uses entry 0. Past the end of
 		// the list, "All Missions Completed" is shown.
-		int num = StaticStates.instance.player.arcadeMultiplier - 1;
-		if (num >= 0 && num < StaticStates.instance.player.runMissionsList.Count)
+		int missionIndex = StaticStates.instance.player.arcadeMultiplier - 1;
+		if (missionIndex >= 0 && missionIndex < StaticStates.instance.player.runMissionsList.Count)
 		{
-			runsMissionRunTarget = StaticStates.instance.player.runMissionsList[num].Runs;
-			runsMissionBallsTarget = StaticStates.instance.player.runMissionsList[num].Balls;
+			runsMissionRunTarget = StaticStates.instance.player.runMissionsList[missionIndex].Runs;
+			runsMissionBallsTarget = StaticStates.instance.player.runMissionsList[missionIndex].Balls;
 			tempRunTarget = runsMissionRunTarget;
 			tempBallsTarget = runsMissionBallsTarget;
 			runMission3DTextMesh.text = "target\n" + runsMissionRunTarget + "\n in " + runsMissionBallsTarget;
-			runsMission3dText.SetActive(value: true);
-			string text3 = "Score " + runsMissionRunTarget + " in " + runsMissionBallsTarget + " balls";
-			runMissionBP.text = text3;
-			runMissionStarsBP.text = StaticStates.instance.player.runMissionsList[num].RewardAmount.ToString();
-			runMissionStarsGO.SetActive(value: true);
-			checkMark.SetActive(value: false);
-			crossMark.SetActive(value: false);
-			runMissionCompletionShine.SetActive(value: false);
+			runsMission3dText.SetActive(true);
+			runMissionBP.text = "Score " + runsMissionRunTarget + " in " + runsMissionBallsTarget + " balls";
+			runMissionStarsBP.text = StaticStates.instance.player.runMissionsList[missionIndex].RewardAmount.ToString();
+			runMissionStarsGO.SetActive(true);
+			checkMark.SetActive(false);
+			crossMark.SetActive(false);
+			runMissionCompletionShine.SetActive(false);
 			runMissionShineTween = runMissionCompletionShine.GetComponent<RectTransform>().DORotate(new Vector3(0f, 0f, 359f), 5f, RotateMode.FastBeyond360).SetLoops(-1, LoopType.Incremental)
-				.SetAutoKill(autoKillOnCompletion: false)
+				.SetAutoKill(false)
 				.SetEase(Ease.Linear)
 				.Pause();
 			return;
 		}
 		runMissionBP.text = "All Missions Completed";
-		runMissionStarsGO.SetActive(value: false);
-		checkMark.SetActive(value: false);
-		crossMark.SetActive(value: false);
-		runMissionCompletionShine.SetActive(value: false);
-		runsMission3dText.SetActive(value: false);
+		runMissionStarsGO.SetActive(false);
+		checkMark.SetActive(false);
+		crossMark.SetActive(false);
+		runMissionCompletionShine.SetActive(false);
+		runsMission3dText.SetActive(false);
 	}
 
 	private void updateRunMission3DText()
@@ -2651,8 +2640,8 @@ public class ArcadeGameManager : MonoBehaviour
 	{
 		StaticStates.instance.player.runMissionsList[StaticStates.instance.player.arcadeMultiplier - 1].recordCompletion();
 		flashTextScript.medalCurrencyEarned += StaticStates.instance.player.runMissionsList[StaticStates.instance.player.arcadeMultiplier - 1].RewardAmount;
-		checkMark.SetActive(value: true);
-		runMissionCompletionShine.SetActive(value: true);
+		checkMark.SetActive(true);
+		runMissionCompletionShine.SetActive(true);
 		if (runMissionCompletionShine.activeSelf)
 		{
 			runMissionShineTween.TogglePause();
@@ -2665,9 +2654,9 @@ public class ArcadeGameManager : MonoBehaviour
 
 	private void recordChallengeCompletionVictory()
 	{
-		runsMission3dText.SetActive(value: false);
-		checkMark.SetActive(value: true);
-		runMissionCompletionShine.SetActive(value: true);
+		runsMission3dText.SetActive(false);
+		checkMark.SetActive(true);
+		runMissionCompletionShine.SetActive(true);
 		if (runMissionCompletionShine.activeSelf)
 		{
 			runMissionShineTween.TogglePause();
@@ -2678,12 +2667,12 @@ public class ArcadeGameManager : MonoBehaviour
 	private void runsMissionCompleteAnimation()
 	{
 		achievementName.text = "Target Complete";
-		RectTransform component = missionCompletionPanel.GetComponent<RectTransform>();
-		CanvasGroup component2 = missionCompletionPanel.GetComponent<CanvasGroup>();
-		component2.alpha = 1f;
-		component.anchoredPosition = new Vector2(0f, 100f);
-		missionCompletionPanel.SetActive(value: true);
-		InAudio.Play(base.gameObject, missionComplete);
+		RectTransform panelRt = missionCompletionPanel.GetComponent<RectTransform>();
+		CanvasGroup panelCg = missionCompletionPanel.GetComponent<CanvasGroup>();
+		panelCg.alpha = 1f;
+		panelRt.anchoredPosition = new Vector2(0f, 100f);
+		missionCompletionPanel.SetActive(true);
+		InAudio.Play(gameObject, missionComplete);
 		missionCompletionSequence.Restart();
 	}
 
@@ -2704,11 +2693,11 @@ public class ArcadeGameManager : MonoBehaviour
 			{
 				// The integer casts truncate. The +1 and -1 nudge the target runs up and the
 				// target balls down.
-				totalRuns = 1 + (int)((float)(newCalcHighScore * 100) / (assumedStrikeRate * (float)StaticStates.instance.player.arcadeMultiplier));
+				totalRuns = 1 + (int)((float)(newCalcHighScore * 100) / (assumedStrikeRate * StaticStates.instance.player.arcadeMultiplier));
 				totalBalls = -1 + (int)((float)(totalRuns * 100) / assumedStrikeRate);
 				effectiveRuns = totalRuns - myRuns;
 				effectiveBalls = totalBalls - myBallsFaced;
-				effectiveStrikeRate = (int)((float)(effectiveRuns * 100) / (float)effectiveBalls);
+				effectiveStrikeRate = (int)((float)(effectiveRuns * 100) / effectiveBalls);
 				assumedStrikeRate -= 20f;
 				whileLoopTime++;
 				// After 20 tries the chase text is hidden rather than show an unreachable target.
@@ -2728,20 +2717,20 @@ public class ArcadeGameManager : MonoBehaviour
 			// takes one ball off straight away, so the ball is added back too.
 			tempRunTarget = effectiveRuns + eachBallRunAdd;
 			tempBallsTarget = ++effectiveBalls;
-			float num = (float)totalRuns * ((float)totalRuns / (float)totalBalls) * (float)StaticStates.instance.player.arcadeMultiplier;
-			Debug.Log(string.Concat("Runs ", effectiveRuns, " Balls ", effectiveBalls, " Score ", num, " SR Const ", assumedStrikeRate));
-			runsMission3dText.SetActive(value: true);
+			float projectedScore = totalRuns * ((float)totalRuns / totalBalls) * StaticStates.instance.player.arcadeMultiplier;
+			Debug.Log("Runs " + effectiveRuns + " Balls " + effectiveBalls + " Score " + projectedScore + " SR Const " + assumedStrikeRate);
+			runsMission3dText.SetActive(true);
 			updateRunMission3DText();
 		}
 		else
 		{
-			runsMission3dText.SetActive(value: false);
+			runsMission3dText.SetActive(false);
 		}
 	}
 
 	private void showTutorialPopup(string msg)
 	{
-		tutorialPanel.SetActive(value: true);
+		tutorialPanel.SetActive(true);
 		tutorialMessage.text = msg;
 		tutorialMsgRT.anchoredPosition = new Vector2(0f, -500f);
 		tutorialMsgRT.DOAnchorPos(new Vector2(0f, 6f), 0.2f).SetEase(Ease.OutCubic).OnComplete(delegate
@@ -2753,7 +2742,7 @@ public class ArcadeGameManager : MonoBehaviour
 
 	private void showTutorialPopupForSuperShot()
 	{
-		tutorialPanel.SetActive(value: true);
+		tutorialPanel.SetActive(true);
 		tutorialMessage.text = "press here to activate supershot (3 per over)";
 		tutorialMsgRT.anchoredPosition = new Vector2(0f, -500f);
 		tutorialMsgRT.DOAnchorPos(new Vector2(0f, 6f), 0.2f).SetEase(Ease.OutCubic).OnComplete(delegate
@@ -2764,17 +2753,17 @@ public class ArcadeGameManager : MonoBehaviour
 
 	public void gotIt()
 	{
-		tutorialPanel.SetActive(value: false);
+		tutorialPanel.SetActive(false);
 		Time.timeScale = 1f;
-		InAudio.Play(base.gameObject, buttonPress);
+		InAudio.Play(gameObject, buttonPress);
 	}
 
 	public void gotItSwingAssist()
 	{
 		activateSwingAssist();
 		tutorialMessage.text = "ball seam shows swing direction";
-		gotItButton.SetActive(value: true);
-		gotItBtnSwingAssist.SetActive(value: false);
+		gotItButton.SetActive(true);
+		gotItBtnSwingAssist.SetActive(false);
 	}
 
 	public void gotItSuperShot()
@@ -2783,8 +2772,8 @@ public class ArcadeGameManager : MonoBehaviour
 		offSideButton.interactable = true;
 		onSideButton.interactable = true;
 		superShotNotPlayed = false;
-		gotItButton.SetActive(value: true);
-		gotItBtnSuperShot.SetActive(value: false);
+		gotItButton.SetActive(true);
+		gotItBtnSuperShot.SetActive(false);
 		gotIt();
 	}
 
@@ -2811,51 +2800,51 @@ public class ArcadeGameManager : MonoBehaviour
 			showTutorialPopup("tap left / right after the ball is released");
 			controlForm = true;
 			currentFormAmount = 0.8f;
-			buttonFrames.SetActive(value: true);
+			buttonFrames.SetActive(true);
 		}
 		else if (myBallsFaced == 3)
 		{
-			buttonFrames.SetActive(value: false);
+			buttonFrames.SetActive(false);
 			showTutorialPopup("press early to hit a fast ball for big runs");
 		}
 		else if (myBallsFaced == 6)
 		{
 			showTutorialPopup("press here to activate Swing Assist");
-			swingAssistPointer.SetActive(value: true);
-			gotItBtnSwingAssist.SetActive(value: true);
-			gotItButton.SetActive(value: false);
+			swingAssistPointer.SetActive(true);
+			gotItBtnSwingAssist.SetActive(true);
+			gotItButton.SetActive(false);
 		}
 		else if (myBallsFaced >= 9 && !powerupTaken)
 		{
 			showTutorialPopup("when this icon pops up, score more than 0 to pick up the powerup");
-			swingAssistPointer.SetActive(value: false);
-			powerupPointer.SetActive(value: true);
+			swingAssistPointer.SetActive(false);
+			powerupPointer.SetActive(true);
 			showAvailablePowerup(1);
 			currentMyBallFaced = myBallsFaced;
 		}
 		else if (myBallsFaced == currentMyBallFaced + 1)
 		{
 			showTutorialPopup("this bar shows validity of powerup");
-			powerupPointer.SetActive(value: false);
-			powerupBalancePointer.SetActive(value: true);
+			powerupPointer.SetActive(false);
+			powerupBalancePointer.SetActive(true);
 		}
 		else if (myBallsFaced == currentMyBallFaced + 2)
 		{
-			powerupBalancePointer.SetActive(value: false);
-			superShotPointer.SetActive(value: true);
+			powerupBalancePointer.SetActive(false);
+			superShotPointer.SetActive(true);
 			offSideButton.interactable = false;
 			onSideButton.interactable = false;
 			Invoke("showTutorialPopupForSuperShot", 1.7f);
 			controlForm = true;
 			currentFormAmount = 1f;
-			gotItBtnSuperShot.SetActive(value: true);
-			gotItButton.SetActive(value: false);
+			gotItBtnSuperShot.SetActive(true);
+			gotItButton.SetActive(false);
 		}
 		else if (myBallsFaced == currentMyBallFaced + 3)
 		{
-			superShotPointer.SetActive(value: false);
-			gotItButton.SetActive(value: true);
-			formBarPointer.SetActive(value: true);
+			superShotPointer.SetActive(false);
+			gotItButton.SetActive(true);
+			formBarPointer.SetActive(true);
 			controlForm = false;
 			showTutorialPopup("hitting boundaries increases your form");
 		}
@@ -2877,8 +2866,8 @@ public class ArcadeGameManager : MonoBehaviour
 			// Example: fill 0.5 with target 0.8 passes +0.3.
 			formFillAmount = formControl.formChange(currentFormAmount - formFillAmount);
 		}
-		lowForm = ((!(formFillAmount <= 0.2f)) ? false : true);
-		int[] array = new int[96]
+		lowForm = formFillAmount <= 0.2f;
+		int[] tutorialDeliveries = new int[96]
 		{
 			70, 69, 55, 170, 354, 59, 27, 13, 23, 29,
 			29, 29, 70, 69, 55, 170, 354, 59, 27, 13,
@@ -2893,7 +2882,7 @@ public class ArcadeGameManager : MonoBehaviour
 		};
 		// The script is indexed by balls faced, so the tutorial depends on myBallsFaced staying
 		// below 96, the array's length.
-		deliveryNumber = array[myBallsFaced];
+		deliveryNumber = tutorialDeliveries[myBallsFaced];
 		if ((deliveryNumber > 50 && deliveryNumber < 80) || (deliveryNumber > 150 && deliveryNumber < 180) || (deliveryNumber > 250 && deliveryNumber < 280) || (deliveryNumber > 350 && deliveryNumber < 380))
 		{
 			spinBowler = false;
