@@ -393,7 +393,7 @@ public class Ball3 : MonoBehaviour
         canTriggerBall3 = true;
         // In testing mode 0 with testing on, the test keys apply at once and the delivery table is
         // skipped.
-        if ((int)FullGameManager.instance.gameTestingMode == 0 && ball3Testing)
+        if (FullGameManager.instance.gameTestingMode == FullGameManager.GameTestingMode.FIXED_DELIVERY_TESTING && ball3Testing)
         {
             setupTestBall3();
         }
@@ -467,7 +467,7 @@ public class Ball3 : MonoBehaviour
         {
             // Starting value of the ramp; it assumes the animation is running at speed 1 when
             // sampled.
-            float g = 1f;
+            float rampSpeed = 1f;
             // Length of the ramp, and also the time taken off the budget to allow for the ramp
             // itself.
             float timeAdjust = 0.5f;
@@ -486,11 +486,11 @@ public class Ball3 : MonoBehaviour
 
             // The tween runs on a local copy, and each update pushes that value into the Animator.
             // The tween is not stored, so nothing here can kill it, and pause does not stop it.
-            DOTween.To(() => (g), x => g = x, adjustedSpeed,
+            DOTween.To(() => rampSpeed, x => rampSpeed = x, adjustedSpeed,
             timeAdjust).OnUpdate(() =>
             {
-                anim.SetFloat("speed", g);
-            }).SetEase(global::DG.Tweening.Ease.Linear);
+                anim.SetFloat("speed", rampSpeed);
+            }).SetEase(Ease.Linear);
         }
     }
 
@@ -537,9 +537,9 @@ public class Ball3 : MonoBehaviour
     /// each trigger name. Every other key, including 0, 112, 113 and 121, returns the idle trigger.
     /// A slot that gets 0 therefore plays idle for that shot timing.
     /// </summary>
-    public int getHash(int x)
+    public int getHash(int key)
     {
-        switch (x)
+        switch (key)
         {
             case 1:
                 return hash1_200_270_1;
@@ -3873,23 +3873,21 @@ public class Ball3 : MonoBehaviour
     /// </summary>
     public void setBall3Triggers()
     {
-        // The enum is compared as an int, so each case label must cast to the same underlying
-        // value.
-        switch ((int)StaticStates.myShotTime)
+        switch (StaticStates.myShotTime)
         {
-            case (int)StaticStates.ShotTime.SEVEN:
+            case StaticStates.ShotTime.SEVEN:
                 ball3Trigger = case7;
                 break;
-            case (int)StaticStates.ShotTime.SIX:
+            case StaticStates.ShotTime.SIX:
                 ball3Trigger = case6;
                 break;
-            case (int)StaticStates.ShotTime.FOUR:
+            case StaticStates.ShotTime.FOUR:
                 ball3Trigger = case4;
                 break;
-            case (int)StaticStates.ShotTime.THREE:
+            case StaticStates.ShotTime.THREE:
                 ball3Trigger = case3;
                 break;
-            case (int)StaticStates.ShotTime.TWO:
+            case StaticStates.ShotTime.TWO:
                 ball3Trigger = case2;
                 break;
             // The default sits in the middle, but C# still takes it only when no other label
@@ -3898,7 +3896,7 @@ public class Ball3 : MonoBehaviour
             default:
                 ball3Trigger = case1;
                 break;
-            case (int)StaticStates.ShotTime.EIGHT:
+            case StaticStates.ShotTime.EIGHT:
                 ball3Trigger = case8;
                 // Keys 118, 87, 90, 91 and 130 mark the animations that hit the stumps. The check
                 // reads the raw key, not the hash, so the ball3_ field must match the key used for
@@ -3909,7 +3907,7 @@ public class Ball3 : MonoBehaviour
                     triggerInsideEdgeStump = true;
                 }
                 break;
-            case (int)StaticStates.ShotTime.NINE:
+            case StaticStates.ShotTime.NINE:
                 ball3Trigger = case9;
                 // Same key list as for EIGHT; keep the three lists identical.
                 if (ball3_9 == 118 || ball3_9 == 87 || ball3_9 == 90 || ball3_9 == 91 || ball3_9 == 130)
@@ -3917,7 +3915,7 @@ public class Ball3 : MonoBehaviour
                     triggerInsideEdgeStump = true;
                 }
                 break;
-            case (int)StaticStates.ShotTime.TEN:
+            case StaticStates.ShotTime.TEN:
                 ball3Trigger = case10;
                 // Same key list as for EIGHT; keep the three lists identical.
                 if (ball3_10 == 118 || ball3_10 == 87 || ball3_10 == 90 || ball3_10 == 91 || ball3_10 == 130)

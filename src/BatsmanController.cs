@@ -170,15 +170,15 @@ public class BatsmanController : MonoBehaviour {
     #endregion
 
     #region Variables-Testing
-    public int deliveryNumber = new int();
-    public float deliverySpeed = new float();
-    public float speedError = new float();
+    public int deliveryNumber;
+    public float deliverySpeed;
+    public float speedError;
 
     public float collisionTime;
     /// <summary>
     /// Time left for the ball to hit the batsman
     /// </summary>
-    float timeLeft = new float();
+    float timeLeft;
     #endregion
 
     #region LocalVariables
@@ -226,8 +226,7 @@ public class BatsmanController : MonoBehaviour {
 
     #region Start/Update
     /// <summary>
-    /// The Animator matches on the string, not the field name. A few field names differ from their
-    /// strings (hash56, hash93, hash94), so go by the string.
+    /// The Animator matches on the string, not the field name.
     /// </summary>
     int hashTriggerTap = Animator.StringToHash("triggerTap");
     int hash1_2_75_110_Off = Animator.StringToHash("1_2_(75-110)Off");
@@ -285,7 +284,7 @@ public class BatsmanController : MonoBehaviour {
     int hash53_10_2650_2685_Off = Animator.StringToHash("53_10_(2650-2685)Off");
     int hash54_2_2700_2735_On = Animator.StringToHash("54_2_(2700-2735)On");
     int hash55_6_2750_2785_On = Animator.StringToHash("55_6_(2750-2785)On");
-    int hash56_1_2835_2835_On = Animator.StringToHash("56_1_(2800-2835)On");
+    int hash56_1_2800_2835_On = Animator.StringToHash("56_1_(2800-2835)On");
     int hash57_10_2850_2885_On = Animator.StringToHash("57_10_(2850-2885)On");
     int hash58_11_2900_2935_Off = Animator.StringToHash("58_11_(2900-2935)Off");
     int hash59_2_3050_3085_On = Animator.StringToHash("59_2_(3050-3085)On");
@@ -316,8 +315,8 @@ public class BatsmanController : MonoBehaviour {
     int hash88_5800_5840 = Animator.StringToHash("88__(5800-5840)");
     int hash89_5900_5930 = Animator.StringToHash("89__(5900-5930)");
     int hash90_5950_5990 = Animator.StringToHash("90__(5950-5990)");
-    int hash93_4450_4485 = Animator.StringToHash("93_1_(4450-4485)");
-    int hash94_5000_5035 = Animator.StringToHash("94_9_(4800-4800)");
+    int hash93_1_4450_4485 = Animator.StringToHash("93_1_(4450-4485)");
+    int hash94_9_4800_4800 = Animator.StringToHash("94_9_(4800-4800)");
     int hash95_1_5000_5035 = Animator.StringToHash("95_1_(5000-5035)");
     int hash96_1_5295_5330 = Animator.StringToHash("96_1_(5295-5330)");
     int hash97_10_5515_5550 = Animator.StringToHash("97_10_(5515-5550)");
@@ -330,8 +329,8 @@ public class BatsmanController : MonoBehaviour {
     /// Numbers with no case, such as 0, 81 to 84, 92 and 98 or more, silently fall back to clip
     /// 45's hash. 91 maps to ViratKiss.
     /// </summary>
-    public int getHash(int x) {
-        switch (x) {
+    public int getHash(int clipNumber) {
+        switch (clipNumber) {
             case 1: return hash1_2_75_110_Off;
             case 2: return hash2_1_115_150_Off;
             case 3: return hash3_3_155_190_On;
@@ -387,7 +386,7 @@ public class BatsmanController : MonoBehaviour {
             case 53: return hash53_10_2650_2685_Off;
             case 54: return hash54_2_2700_2735_On;
             case 55: return hash55_6_2750_2785_On;
-            case 56: return hash56_1_2835_2835_On;
+            case 56: return hash56_1_2800_2835_On;
             case 57: return hash57_10_2850_2885_On;
             case 58: return hash58_11_2900_2935_Off;
             case 59: return hash59_2_3050_3085_On;
@@ -418,8 +417,8 @@ public class BatsmanController : MonoBehaviour {
             case 88: return hash88_5800_5840;
             case 89: return hash89_5900_5930;
             case 90: return hash90_5950_5990;
-            case 93: return hash93_4450_4485;
-            case 94: return hash94_5000_5035;
+            case 93: return hash93_1_4450_4485;
+            case 94: return hash94_9_4800_4800;
             case 95: return hash95_1_5000_5035;
             case 96: return hash96_1_5295_5330;
             case 97: return hash97_10_5515_5550;
@@ -503,8 +502,8 @@ public class BatsmanController : MonoBehaviour {
     /// <summary>
     /// 1 shows faces[0]; any other value shows faces[1]. Two entries are needed.
     /// </summary>
-    void changeFace(int x) {
-        if (x == 1) {
+    void changeFace(int faceNumber) {
+        if (faceNumber == 1) {
             faces[0].SetActive(true);
             faces[1].SetActive(false);
         } else {
@@ -513,13 +512,13 @@ public class BatsmanController : MonoBehaviour {
         }
     }
 
-    public void batsmanCelebration(int x) {
+    public void batsmanCelebration(int clipNumber) {
         // A shot can leave speed at up to 4, or at 0 while paused, so speed is reset to 1. The
         // object is activated before the trigger so the Animator is running when the trigger is
         // set.
         anim.speed = 1f;
         gameObject.SetActive(true);
-        anim.SetTrigger(getHash(x));
+        anim.SetTrigger(getHash(clipNumber));
     }
 
     public void batsmanSnapTo(Vector3 finalPos, Vector3 finalRotation) {
@@ -838,20 +837,20 @@ public class BatsmanController : MonoBehaviour {
     /// Collider modes: 1 is body only, 2 is stump only, 3 is bat only, 4 is body and stump. Any
     /// other value changes nothing and leaves the colliders as they were.
     /// </summary>
-    void setOutColliders(int x) {
-        if (x == 1) {
+    void setOutColliders(int colliderMode) {
+        if (colliderMode == 1) {
             bodyColliderObject.SetActive(true);
             stumpColliderObject.SetActive(false);
             ballBatCollideObject.SetActive(false);
-        } else if (x == 2) {
+        } else if (colliderMode == 2) {
             bodyColliderObject.SetActive(false);
             stumpColliderObject.SetActive(true);
             ballBatCollideObject.SetActive(false);
-        } else if (x == 3) {
+        } else if (colliderMode == 3) {
             bodyColliderObject.SetActive(false);
             stumpColliderObject.SetActive(false);
             ballBatCollideObject.SetActive(true);
-        } else if (x == 4) {
+        } else if (colliderMode == 4) {
             bodyColliderObject.SetActive(true);
             stumpColliderObject.SetActive(true);
             ballBatCollideObject.SetActive(false);
@@ -930,39 +929,39 @@ public class BatsmanController : MonoBehaviour {
         // not listed. That includes VERY_EARLY_MISS, VERY_LATE, LATE_OUT, LATE_OUT_RIGHT_SIDE,
         // both wrong-side results and NOT_ATTEMPTED, and all of them get the off1/on1 clips.
         // OFFENSIVE_CORRECT_SIDE shares the six clips.
-        switch ((int)StaticStates.myShotTime) {
-            case (int)StaticStates.ShotTime.SUPER_SHOT:
+        switch (StaticStates.myShotTime) {
+            case StaticStates.ShotTime.SUPER_SHOT:
                 offShot = shot7;
                 onShot = shot7;
                 superShotActivated = false;
                 break;
-            case (int)StaticStates.ShotTime.SIX:
-            case (int)StaticStates.ShotTime.OFFENSIVE_CORRECT_SIDE:
+            case StaticStates.ShotTime.SIX:
+            case StaticStates.ShotTime.OFFENSIVE_CORRECT_SIDE:
                 offShot = off6;
                 onShot = on6;
                 break;
-            case (int)StaticStates.ShotTime.FOUR:
+            case StaticStates.ShotTime.FOUR:
                 offShot = off4;
                 onShot = on4;
                 break;
-            case (int)StaticStates.ShotTime.THREE:
+            case StaticStates.ShotTime.THREE:
                 offShot = off3;
                 onShot = on3;
                 break;
-            case (int)StaticStates.ShotTime.TWO:
+            case StaticStates.ShotTime.TWO:
                 offShot = off2;
                 onShot = on2;
                 break;
-            case (int)StaticStates.ShotTime.ONE:
+            case StaticStates.ShotTime.ONE:
             default:
                 offShot = off1;
                 onShot = on1;
                 break;
-            case (int)StaticStates.ShotTime.SHOT8:
+            case StaticStates.ShotTime.SHOT8:
                 offShot = shot8;
                 onShot = shot8;
                 break;
-            case (int)StaticStates.ShotTime.SHOT9:
+            case StaticStates.ShotTime.SHOT9:
                 offShot = shot9;
                 onShot = shot9;
                 break;
@@ -1251,24 +1250,24 @@ public class BatsmanController : MonoBehaviour {
     /// numbers go through getHash, while the three out values are copied as collider modes.
     /// </summary>
     public void allocateShots() {
-        BattingShotsStruct temp = shotAllocationDict[deliveryNumber.ToString()];
-        off6 = getHash(temp.off6);
-        off4 = getHash(temp.off4);
-        off3 = getHash(temp.off3);
-        off2 = getHash(temp.off2);
-        off1 = getHash(temp.off1);
-        on6 = getHash(temp.on6);
-        on4 = getHash(temp.on4);
-        on3 = getHash(temp.on3);
-        on2 = getHash(temp.on2);
-        on1 = getHash(temp.on1);
-        shot7 = getHash(temp.shot7);
-        shot8 = getHash(temp.shot8);
-        shot9 = getHash(temp.shot9);
-        correctSide = temp.correctSide;
-        case8_Out = temp.case8_Out;
-        case9_Out = temp.case9_Out;
-        case10_Out = temp.case10_Out;
+        BattingShotsStruct shots = shotAllocationDict[deliveryNumber.ToString()];
+        off6 = getHash(shots.off6);
+        off4 = getHash(shots.off4);
+        off3 = getHash(shots.off3);
+        off2 = getHash(shots.off2);
+        off1 = getHash(shots.off1);
+        on6 = getHash(shots.on6);
+        on4 = getHash(shots.on4);
+        on3 = getHash(shots.on3);
+        on2 = getHash(shots.on2);
+        on1 = getHash(shots.on1);
+        shot7 = getHash(shots.shot7);
+        shot8 = getHash(shots.shot8);
+        shot9 = getHash(shots.shot9);
+        correctSide = shots.correctSide;
+        case8_Out = shots.case8_Out;
+        case9_Out = shots.case9_Out;
+        case10_Out = shots.case10_Out;
     }
 
     /// <summary>
@@ -1607,17 +1606,17 @@ public class BatsmanController : MonoBehaviour {
 
         // A new dictionary on every call, so Add never meets a repeated key. The same payload goes
         // to both analytics services.
-        Dictionary<string, string> tmp = new Dictionary<string, string>();
-        tmp.Add("Game_Date", Util.getCurrentDate());
-        tmp.Add("Game_Time", Util.getCurrentTime());
-        tmp.Add("Game_Version", Util.getAppVersion());
-        tmp.Add("User_id", Util.getUserId());
-        tmp.Add("Action", action);
-        tmp.Add("CorrectSide", correctSide);
-        tmp.Add("Level", FullGameManager.instance.gameLevel.levelNumber.ToString());
-        tmp.Add("Mode", SuperGameManager.instance.currentGame.ToString());
+        Dictionary<string, string> eventParams = new Dictionary<string, string>();
+        eventParams.Add("Game_Date", Util.getCurrentDate());
+        eventParams.Add("Game_Time", Util.getCurrentTime());
+        eventParams.Add("Game_Version", Util.getAppVersion());
+        eventParams.Add("User_id", Util.getUserId());
+        eventParams.Add("Action", action);
+        eventParams.Add("CorrectSide", correctSide);
+        eventParams.Add("Level", FullGameManager.instance.gameLevel.levelNumber.ToString());
+        eventParams.Add("Mode", SuperGameManager.instance.currentGame.ToString());
 
-        Analytics.TDLogEvent("Game_Start", tmp);
-        Analytics.FlurryLogEvent("Game_Start", tmp);
+        Analytics.TDLogEvent("Game_Start", eventParams);
+        Analytics.FlurryLogEvent("Game_Start", eventParams);
     }
 }

@@ -45,11 +45,9 @@ public class BodyHit1 : MonoBehaviour
                     // Turning the collider off first stops later pitch contacts from triggering
                     // the bounce again.
                     ballCollider.enabled = false;
-                    Vector3 newpos;
                     // Snaps to the mesh child's x/z at a fixed height of .015, so the bounce
                     // starts from ground level wherever the drop animation carried the mesh.
-                    newpos = new Vector3(ball5Mesh.gameObject.transform.position.x, .015f, ball5Mesh.gameObject.transform.position.z);
-                    transform.position = newpos;
+                    transform.position = new Vector3(ball5Mesh.gameObject.transform.position.x, .015f, ball5Mesh.gameObject.transform.position.z);
                     anim.SetTrigger("bounce");
                     ball5Shadow.SetActive(true); 
 

@@ -394,7 +394,6 @@ public class BounceIndicator1 : MonoBehaviour
 			// The object stays active from here until resetBounceIndicator switches it off.
 			this.gameObject.SetActive (true);
 
-			deliveryNumber = deliveryNumber;
 			// There is no default case. A delivery number without a case leaves deliveryNumberHash
 			// unchanged, so SetTrigger gets the hash from the previous activation, or 0 if none
 			// has happened yet. Examples are 0, 34, 317, 503 or anything above 604.

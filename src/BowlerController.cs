@@ -159,12 +159,12 @@ public class BowlerController : MonoBehaviour {
 		gameObject.SetActive (false);
 	}
 
-	public void bowlerCelebration(int x)
+	public void bowlerCelebration(int clipNumber)
 	{
 		// The bowler is activated before the trigger so an object hidden by clipEnded runs its
-		// Animator again. x follows getHash: 5 to 7 celebrate, 8 to 11 are sad reactions.
+		// Animator again. clipNumber follows getHash: 5 to 7 celebrate, 8 to 11 are sad reactions.
 		gameObject.SetActive (true);
-		anim.SetTrigger (getHash (x));
+		anim.SetTrigger (getHash (clipNumber));
 	}
 	public string setupBowler(int currentBowlerNumber, bool rightArmBowler)
 	{
@@ -199,8 +199,7 @@ public class BowlerController : MonoBehaviour {
 
 			if (rightArmBowler) {
 				bowlerInfo = "Right Arm Fast";
-				int x = UnityEngine.Random.Range (1, 5);
-				switch (x) {
+				switch (UnityEngine.Random.Range (1, 5)) {
 				case 1:
 						
 					// Each RTW and OTW pair is matched with opposite-arm clips of the same kind
@@ -233,8 +232,7 @@ public class BowlerController : MonoBehaviour {
 				}
 			} else {
 				bowlerInfo = "Left Arm Fast";
-				int x = UnityEngine.Random.Range (1, 4);
-				switch (x) {
+				switch (UnityEngine.Random.Range (1, 4)) {
 				case 1:
 					hashOTW = hash22_LA_F_2730_2780_OTW;
 					hashRTW = hash21_LA_F_2630_2680_RTW;
@@ -267,8 +265,7 @@ public class BowlerController : MonoBehaviour {
 
 			if (rightArmBowler) {
 				bowlerInfo = "Right Arm Leg Spin";
-				int x = UnityEngine.Random.Range (1, 3);
-				switch (x) {
+				switch (UnityEngine.Random.Range (1, 3)) {
 				case 1:
 
 					hashOTW = hash3_RA_LS_230_280_OTW;
@@ -286,8 +283,7 @@ public class BowlerController : MonoBehaviour {
 				}
 			} else {
 				bowlerInfo = "Left Arm Off Spin";
-				int x = UnityEngine.Random.Range (1, 3);
-				switch (x) {
+				switch (UnityEngine.Random.Range (1, 3)) {
 				case 1:
 
 					hashOTW = hash18_LA_OS_2330_2380_OTW;
@@ -317,8 +313,7 @@ public class BowlerController : MonoBehaviour {
 
 			if (rightArmBowler) {
 				bowlerInfo = "Right Arm Off Spin";
-				int x = UnityEngine.Random.Range (1, 3);
-				switch (x) {
+				switch (UnityEngine.Random.Range (1, 3)) {
 				case 1:
 					hashOTW = hash12_RA_OS_1730_1780_OTW;
 					hashRTW = hash11_RA_OS_1630_1680_RTW;
@@ -555,11 +550,11 @@ public class BowlerController : MonoBehaviour {
 		}
 	}
 
-	public int getHash(int x)
+	public int getHash(int clipNumber)
 	{
 		// 1 to 4 give run-up clips, 5 to 7 celebrations and 8 to 11 sad reactions. Any other value
 		// falls back to sadOnSide1.
-		switch (x) {
+		switch (clipNumber) {
 		case 1:
 			return hash1_RA_F_30_80_RTW;
 		case 2:

@@ -1536,21 +1536,18 @@ public class BowlerDeliveriesV2 : MonoBehaviour
             // target gives 70% level 0 and 30% level 1, up to 80% gives 2 or 3, and beyond that 4
             // or 5. A zero target would make this infinity or NaN; NaN fails both checks and lands
             // in the 4 or 5 branch.
-            float matchCompletionPercentage = (float) FullGameManager.instance.teamRuns / (float) FullGameManager.instance.targetToChase;
+            float matchCompletionPercentage = (float) FullGameManager.instance.teamRuns / FullGameManager.instance.targetToChase;
             if(matchCompletionPercentage <= 0.5f)
             {
-                int sample = (UnityEngine.Random.value < 0.7f) ? 0 : 1;
-                return sample;
+                return (UnityEngine.Random.value < 0.7f) ? 0 : 1;
             }
             else if(matchCompletionPercentage <= 0.8f)
             {
-                int sample = (UnityEngine.Random.value < 0.7f) ? 2 : 3;
-                return sample;
+                return (UnityEngine.Random.value < 0.7f) ? 2 : 3;
             }
             else
             {
-                int sample = (UnityEngine.Random.value < 0.7f) ? 4 : 5;
-                return sample;
+                return (UnityEngine.Random.value < 0.7f) ? 4 : 5;
             }
         }
 		if (SuperGameManager.instance.currentGame == SuperGameManager.GameModes.REWARDS_MODE)
@@ -1569,8 +1566,7 @@ public class BowlerDeliveriesV2 : MonoBehaviour
 				return 0;
 			else
 			{
-				int sample = (UnityEngine.Random.value < 0.5f ) ? 5 : 4 ;
-				return sample;
+				return (UnityEngine.Random.value < 0.5f ) ? 5 : 4 ;
 			}
 		}
 		else
@@ -1591,8 +1587,7 @@ public class BowlerDeliveriesV2 : MonoBehaviour
             else if (FullGameManager.instance.gameLevel.levelNumber <= 55)
 				return 4;
             else {
-                int sample = (UnityEngine.Random.value < 0.5f ) ? 5 : 4 ;
-				return sample;
+                return (UnityEngine.Random.value < 0.5f ) ? 5 : 4 ;
             }
 		}
 	}

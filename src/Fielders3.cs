@@ -52,12 +52,12 @@ public class Fielders3 : MonoBehaviour
     int hash34_5900_5920_5920 = Animator.StringToHash("34_(5900-5920)_5920");
     int hash35_5950_5970_5970 = Animator.StringToHash("35_(5950-5970)_5970");
     int hash36_6000_6170_6170 = Animator.StringToHash("36_(6000-6170)_6170");
-    int hash37_6200_6370_6370 = Animator.StringToHash("37_(6200-6395)_6370");
-    int hash38_6400_6570_6570 = Animator.StringToHash("38_(6400-6590)_6570");
+    int hash37_6200_6395_6370 = Animator.StringToHash("37_(6200-6395)_6370");
+    int hash38_6400_6590_6570 = Animator.StringToHash("38_(6400-6590)_6570");
     int hash39_6600_6770_6770 = Animator.StringToHash("39_(6600-6770)_6770");
     int hash40_6800_6920_6920 = Animator.StringToHash("40_(6800-6920)_6920");
     int hash41_7000_7170_7170 = Animator.StringToHash("41_(7000-7170)_7170");
-    int hash42_7200_7370_7370 = Animator.StringToHash("42_(7200-7390)_7390");
+    int hash42_7200_7390_7390 = Animator.StringToHash("42_(7200-7390)_7390");
     int hash43_7400_7570_7570 = Animator.StringToHash("43_(7400-7570)_7570");
     int hash44_7800_7900_7850 = Animator.StringToHash("44_(7800-7900)_7850");
     int hash45_8000_8190_8170 = Animator.StringToHash("45_(8000-8190)_8170");
@@ -167,10 +167,10 @@ public class Fielders3 : MonoBehaviour
     /// Maps a move number to its trigger hash. Any number without a case falls to the default
     /// hash54, including 0, 54, 56, negatives and anything above 58.
     /// </summary>
-    public void setFielderAnimations(int x)
+    public void setFielderAnimations(int move)
     {
-        this.x = x;
-        switch (x)
+        this.x = move;
+        switch (move)
         {
             case 1:
                 fielderAnimTrigger = hash1_200_300_300;
@@ -317,11 +317,11 @@ public class Fielders3 : MonoBehaviour
                 break;
 
             case 37:
-                fielderAnimTrigger = hash37_6200_6370_6370;
+                fielderAnimTrigger = hash37_6200_6395_6370;
                 break;
 
             case 38:
-                fielderAnimTrigger = hash38_6400_6570_6570;
+                fielderAnimTrigger = hash38_6400_6590_6570;
                 break;
 
             case 39:
@@ -337,7 +337,7 @@ public class Fielders3 : MonoBehaviour
                 break;
 
             case 42:
-                fielderAnimTrigger = hash42_7200_7370_7370;
+                fielderAnimTrigger = hash42_7200_7390_7390;
                 break;
 
             case 43:

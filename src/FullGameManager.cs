@@ -67,7 +67,7 @@ public class FullGameManager : MonoBehaviour
     public int targetLeft;
     public int lastBallRuns = -2;
     int lastOverRuns;
-    int latsOverRunsTemp;
+    int lastOverRunsTemp;
 
     public GameResult currentGameResult;
     public int arcadeHighScore;
@@ -947,9 +947,9 @@ public class FullGameManager : MonoBehaviour
         tutorialManager.startIdle(gameLevel.levelNumber, ballNumber, oversCompleted);
     }
 
-    public void ballConnected(string s)
+    public void ballConnected(string hitTag)
     {
-        if (s.Equals("Bat"))
+        if (hitTag.Equals("Bat"))
         {
             if (StaticStates.myShotTime == StaticStates.ShotTime.VERY_LATE)
             {
@@ -1008,7 +1008,7 @@ public class FullGameManager : MonoBehaviour
             // animation plays first.
             Invoke("ballConnectedDelayed", 1f);
         }
-        else if (s.Equals("Stumps"))
+        else if (hitTag.Equals("Stumps"))
         {
             // The ball hit the stumps, so the batter is bowled, unless this is the hit-wicket
             // SuperGameManager has just reported.
@@ -1020,7 +1020,7 @@ public class FullGameManager : MonoBehaviour
 			updateDotBallCount();
 			MatchSounds.instance.crowdOooh();
         }
-        else if (s.Equals("ShotMiss"))
+        else if (hitTag.Equals("ShotMiss"))
         {
             if (StaticStates.myShotTime == StaticStates.ShotTime.VERY_EARLY_MISS)
             {
@@ -1036,7 +1036,7 @@ public class FullGameManager : MonoBehaviour
 			updateDotBallCount();
 			updatePlayerForm(0);
         }
-        else if (s.Equals("Body"))
+        else if (hitTag.Equals("Body"))
         {
             // A body hit is out only when the batter was low on form when the ball started.
             // Otherwise it is a dot ball.
@@ -1618,7 +1618,7 @@ public class FullGameManager : MonoBehaviour
         {
             // This is runs per six balls. For example, 45 runs from 27 balls gives 45 / 4.5 = 10.
             // The guard against zero balls leaves the previous value in place.
-            teamCurrentRunRate = (float)teamRuns / ((float)teamBallsFaced / (float)6);
+            teamCurrentRunRate = teamRuns / (teamBallsFaced / 6f);
         }
     }
 
@@ -1637,7 +1637,7 @@ public class FullGameManager : MonoBehaviour
             // (18 balls) on 20 runs, now at 30 balls and 50 runs, gives 30 / (12 / 6) = 15. If
             // teamBallsFaced equals the starting ball count, the divisor is 0, and float division
             // then gives Infinity or NaN instead of throwing.
-            return (float)(teamRuns - gameLevel.currentScore) / ((float)(teamBallsFaced - (gameLevel.oversComplete * 6 + gameLevel.ballsComplete)) / (float)6);
+            return (teamRuns - gameLevel.currentScore) / ((teamBallsFaced - (gameLevel.oversComplete * 6 + gameLevel.ballsComplete)) / 6f);
         }
         else
         {
@@ -1649,11 +1649,10 @@ public class FullGameManager : MonoBehaviour
     {
         if (teamBallsFaced != maximumOvers * 6)
         {
-            // This is runs still needed divided by overs left. For example, a target of 60 at 70
-            // runs short... more precisely, needing 60 runs with 30 of 120 balls bowled gives 60 /
-            // (90 / 6) = 4. The guard skips the update when no balls are left, so the value from
-            // the previous ball stays.
-            teamRequiredRunRate = (float)(targetToChase - teamRuns) / ((float)(maximumOvers * 6 - teamBallsFaced) / (float)6);
+            // This is runs still needed divided by overs left. For example, needing 60 runs with 30
+            // of 120 balls bowled gives 60 / (90 / 6) = 4. The guard skips the update when no balls
+            // are left, so the value from the previous ball stays.
+            teamRequiredRunRate = (targetToChase - teamRuns) / ((maximumOvers * 6 - teamBallsFaced) / 6f);
         }
     }
 
@@ -1693,22 +1692,19 @@ public class FullGameManager : MonoBehaviour
 
     void updatePlayerForm(int runsScored)
     {
-        float increment;
         if (isPlayer_1_OnStrike)
         {
-            increment = getChangeInForm(player1, runsScored);
-            player1.updateForm(increment);
+            player1.updateForm(getChangeInForm(player1, runsScored));
             formControl.updateFormValue(player1.CurrentForm, player1.MaxForm,true);
         }
         else
         {
-            increment = getChangeInForm(player2, runsScored);
-            player2.updateForm(increment);
+            player2.updateForm(getChangeInForm(player2, runsScored));
             formControl.updateFormValue(player2.CurrentForm, player2.MaxForm,true);
         }
     }
 
-    float getChangeInForm(TeamPlayer p, int runsScored)
+    float getChangeInForm(TeamPlayer player, int runsScored)
     {
         // runsScored is used directly as an index, so only 0 to 5 are valid. A six passes 5, and a
         // four passes 4, which gives +0.3 and +0.15. A run value of 6 or a negative value would
@@ -1842,7 +1838,7 @@ public class FullGameManager : MonoBehaviour
 
     public bool wasRunRateTargetAchieved(int value)
     {
-        if (getEffectiveCurrentRunRate() >= (float)value && currentGameResult == GameResult.WIN)
+        if (getEffectiveCurrentRunRate() >= value && currentGameResult == GameResult.WIN)
         {
             return true;
         }
@@ -1974,8 +1970,7 @@ public class FullGameManager : MonoBehaviour
 
     public bool wasScoreAgainSpinnerTargetAchieved(int value)
     {
-        int runsScoredAgainstSpinner = getsRunsScoredAgainstSpinner();
-        if (runsScoredAgainstSpinner >= value)
+        if (getsRunsScoredAgainstSpinner() >= value)
         {
             return true;
         }
@@ -1996,8 +1991,7 @@ public class FullGameManager : MonoBehaviour
 
     public bool wasScoreAgainPacerTargetAchieved(int value)
     {
-        int runsScoredAgainstPacer = getsRunsScoredAgainstPacer();
-        if (runsScoredAgainstPacer >= value)
+        if (getsRunsScoredAgainstPacer() >= value)
         {
             return true;
         }

@@ -40,24 +40,21 @@ public class MatchSimulator : MonoBehaviour {
         int minScore = 8;
         int maxScore = 15;
         // Integer Random.Range excludes the upper bound, so each over scores 8 to 14 runs.
-        int score = Random.Range (minScore, maxScore);
-        overEnd_Scores.Add (score);
+        overEnd_Scores.Add (Random.Range (minScore, maxScore));
     }
 
     void simulateOverEndWickets () {
         int minWickets = 0;
         int maxWickets;
-        int currentWickets = getCurrentWickets ();
         // Below 8 wickets an over takes 0 to 2 wickets (upper bound excluded), so the total can
         // reach at most 9 and never all out at 10.
-        if (currentWickets < 8)
+        if (getCurrentWickets () < 8)
             maxWickets = 3;
         else
             maxWickets = 0;
         // With maxWickets 0 the range is (0, 0), which returns 0, so no further wickets fall once
         // 8 are down.
-        int wicket = Random.Range (minWickets, maxWickets);
-        overEnd_Wickets.Add (wicket);
+        overEnd_Wickets.Add (Random.Range (minWickets, maxWickets));
     }
 
     public bool simulateBattingForPlayerTeam () {

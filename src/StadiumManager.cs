@@ -167,21 +167,21 @@ public class StadiumManager : MonoBehaviour {
     }
 
     void setPitch () {
-        int pitch = (int) StaticStates.instance.currentSeason.currentTournament.matchPitchType;
+        PitchType pitch = StaticStates.instance.currentSeason.currentTournament.matchPitchType;
 
-        if (pitch == 0) {
-        } else if (pitch == (int) PitchType.Dusty_Pitch) {
+        if (pitch == PitchType.Normal_Pitch) {
+        } else if (pitch == PitchType.Dusty_Pitch) {
         }
     }
 
     void setSkyBox () {
-        int time = (int) StaticStates.instance.currentSeason.currentTournament.matchTime;
+        MatchTime time = StaticStates.instance.currentSeason.currentTournament.matchTime;
 
-        if (time == 0) {
+        if (time == MatchTime.DAY) {
         }
     }
 
-    void activateDeactivateComponents (GameObject g, bool status) {
-        g.SetActive (status);
+    void activateDeactivateComponents (GameObject target, bool status) {
+        target.SetActive (status);
     }
 }

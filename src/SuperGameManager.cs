@@ -50,14 +50,14 @@ public class SuperGameManager : MonoBehaviour {
     void activateGameObjects () {
     }
 
-    public void ballConnected (string s) {
+    public void ballConnected (string hitTag) {
         // A hit-wicket overrides whatever the ball hit: it is reported as "Stumps", with the out
         // type set before the call, which books the wicket.
         if (batsman.handleHitWicketException == true) {
             fullGameManager.currentOutType = OutType.HITWICKET;
             fullGameManager.ballConnected ("Stumps");
         } else {
-            fullGameManager.ballConnected (s);
+            fullGameManager.ballConnected (hitTag);
         }
     }
 

@@ -283,11 +283,11 @@ public class WicketkeeperController : MonoBehaviour
 
 		if (!shotAttempted) 
 		{
-			// The int Range upper bound is exclusive, so i is 1 or 2 and clap and clutch head are
+			// The int Range upper bound is exclusive, so reaction is 1 or 2 and clap and clutch head are
 			// equally likely.
-			int i = UnityEngine.Random.Range(1,3);	 
+			int reaction = UnityEngine.Random.Range(1,3);	 
 
-			if(i==1)
+			if(reaction==1)
 			{
 				anim.SetTrigger(clipClap);
 				InAudio.Play(this.gameObject, wellBowledBoy);
@@ -929,10 +929,10 @@ public class WicketkeeperController : MonoBehaviour
 	/// to 73 map one to one; any other value falls back to the index 65 hash, the same as the
 	/// default delivery set.
 	/// </summary>
-	public int setClips(int x)
+	public int setClips(int index)
 	{
-		clipSetIndex = x;
-		switch(x)
+		clipSetIndex = index;
+		switch(index)
 		{
 			// 2
 		case 3:
