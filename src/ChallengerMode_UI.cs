@@ -186,8 +186,7 @@ public class ChallengerMode_UI : MonoBehaviour
 		www.LoadImageIntoTexture(texture);
 		Rect rec = new Rect(0f, 0f, texture.width, texture.height);
 		// Pivot at centre, 100 pixels per unit, matching loadToImageFromTexture.
-		Sprite spriteToUse = Sprite.Create(texture, rec, new Vector2(0.5f, 0.5f), 100f);
-		tempImage.sprite = spriteToUse;
+		tempImage.sprite = Sprite.Create(texture, rec, new Vector2(0.5f, 0.5f), 100f);
 		www.Dispose();
 		www = null;
 	}
@@ -206,13 +205,12 @@ public class ChallengerMode_UI : MonoBehaviour
 	{
 	}
 
-	private void loadToImageFromTexture(Image i, Texture2D t)
+	private void loadToImageFromTexture(Image image, Texture2D texture)
 	{
-		if (t != null)
+		if (texture != null)
 		{
-			Rect rec = new Rect(0f, 0f, t.width, t.height);
-			Sprite sprite = Sprite.Create(t, rec, new Vector2(0.5f, 0.5f), 100f);
-			i.sprite = sprite;
+			Rect rec = new Rect(0f, 0f, texture.width, texture.height);
+			image.sprite = Sprite.Create(texture, rec, new Vector2(0.5f, 0.5f), 100f);
 		}
 		else
 		{
@@ -282,8 +280,7 @@ public class ChallengerMode_UI : MonoBehaviour
 			tournamentOver.SetActive(false);
 			// The end time is parsed with its own offset, converted to UTC, and shown 5h30m ahead
 			// of UTC whatever the device's zone; validto "…T18:30:00Z" shows as 00:00 next day.
-			string text = getEndTime(DateTimeOffset.Parse(data["data"][0]["validto"].ToString()).UtcDateTime.AddHours(5.0).AddMinutes(30.0), 1);
-			timerValue.text = text;
+			timerValue.text = getEndTime(DateTimeOffset.Parse(data["data"][0]["validto"].ToString()).UtcDateTime.AddHours(5.0).AddMinutes(30.0), 1);
 		}
 		else
 		{
@@ -323,15 +320,14 @@ public class ChallengerMode_UI : MonoBehaviour
 	/// </summary>
 	public void loadTimerData(float secondsLeft)
 	{
-		float num = secondsLeft;
-		if (num < 0f)
+		if (secondsLeft < 0f)
 		{
 			Debug.LogWarning("Incorrect end time");
 			timerGO.SetActive(false);
 			return;
 		}
 		Debug.LogWarning("Time Left in seconds - " + secondsLeft);
-		timerObject.duration = num;
+		timerObject.duration = secondsLeft;
 		timerObject.Set();
 		timerObject.startTimer();
 		timerGO.SetActive(true);
@@ -351,18 +347,18 @@ public class ChallengerMode_UI : MonoBehaviour
 
 	public void event_Leaderboard(string action)
 	{
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		dictionary.Add("Game_Date", SydaTec.NAZARASDK.Util.getCurrentDate());
-		dictionary.Add("Game_Time", SydaTec.NAZARASDK.Util.getCurrentTime());
-		dictionary.Add("Game_Version", SydaTec.NAZARASDK.Util.getAppVersion());
-		dictionary.Add("User_id", SydaTec.NAZARASDK.Util.getUserId());
-		dictionary.Add("Action", action);
-		dictionary.Add("Scene", "MainMenuScene");
-		dictionary.Add("Lifetime_Session_Number", SydaTec.NAZARASDK.Util.getLifeTimeSessionNumber().ToString());
-		dictionary.Add("Lifetime_Day", SydaTec.NAZARASDK.Util.getLifeTimeDay().ToString());
-		dictionary.Add("Currency", StoreManager.GetBalance(StoreManager.COINS_ITEM_ID).ToString());
-		SydaTec.NAZARASDK.Analytics.TDLogEvent("Leaderboard", dictionary);
-		SydaTec.NAZARASDK.Analytics.FlurryLogEvent("Leaderboard", dictionary);
+		Dictionary<string, string> eventParams = new Dictionary<string, string>();
+		eventParams.Add("Game_Date", SydaTec.NAZARASDK.Util.getCurrentDate());
+		eventParams.Add("Game_Time", SydaTec.NAZARASDK.Util.getCurrentTime());
+		eventParams.Add("Game_Version", SydaTec.NAZARASDK.Util.getAppVersion());
+		eventParams.Add("User_id", SydaTec.NAZARASDK.Util.getUserId());
+		eventParams.Add("Action", action);
+		eventParams.Add("Scene", "MainMenuScene");
+		eventParams.Add("Lifetime_Session_Number", SydaTec.NAZARASDK.Util.getLifeTimeSessionNumber().ToString());
+		eventParams.Add("Lifetime_Day", SydaTec.NAZARASDK.Util.getLifeTimeDay().ToString());
+		eventParams.Add("Currency", StoreManager.GetBalance(StoreManager.COINS_ITEM_ID).ToString());
+		SydaTec.NAZARASDK.Analytics.TDLogEvent("Leaderboard", eventParams);
+		SydaTec.NAZARASDK.Analytics.FlurryLogEvent("Leaderboard", eventParams);
 	}
 
 	public string getEndTime(DateTime endTimeUTC, int formatNumber)
@@ -380,14 +376,14 @@ public class ChallengerMode_UI : MonoBehaviour
 	{
 		// Seconds left are measured against UTC now, so the argument must be a UTC time; a past
 		// end hides the timer.
-		float num = (float)(endTimeUTC - DateTime.UtcNow).TotalSeconds;
-		if (num < 0f)
+		float secondsLeft = (float)(endTimeUTC - DateTime.UtcNow).TotalSeconds;
+		if (secondsLeft < 0f)
 		{
 			Debug.LogWarning("Incorrect end time");
 			timerGO.SetActive(false);
 			return;
 		}
-		timerObject.duration = num;
+		timerObject.duration = secondsLeft;
 		timerObject.Set();
 		timerObject.startTimer();
 		timerGO.SetActive(true);

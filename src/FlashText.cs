@@ -282,9 +282,9 @@ public class FlashText : MonoBehaviour
     /// The counter rises now, but the balance text only changes when the fly-off finishes; the
     /// displayed value lags behind coinCurrencyEarned.
     /// </summary>
-    public void flashTextAndAdd(int s, int amount, int multiplier)
+    public void flashTextAndAdd(int runs, int amount, int multiplier)
     {
-        resetBox(s.ToString());
+        resetBox(runs.ToString());
         // Example: amount 5, multiplier 3 shows "+ 15" and "x 3" and adds 15.
         coinCurrencyToAdd.text = "+ " + (amount * multiplier);
         coinCurrencyMultiplier.text = "x " + multiplier;

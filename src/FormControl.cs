@@ -113,11 +113,11 @@ public class FormControl : MonoBehaviour {
 	/// Changes the form value.
 	/// </summary>
 	/// <returns>The new form value.</returns>
-	/// <param name="k">amount to change the value.</param>
-	public float formChange(float k){
+	/// <param name="change">amount to change the value.</param>
+	public float formChange(float change){
 		// This clamps to 0..1 first, and updateFormUI then raises the value to at least 0.05. For
 		// example, 0.1 - 0.2 gives 0, which is stored and returned as 0.05.
-		formFillAmount = Mathf.Clamp( formFillAmount + k,0f,1f);
+		formFillAmount = Mathf.Clamp( formFillAmount + change,0f,1f);
 		updateFormUI (true);
 		return formFillAmount;                                                                                                                                                 
 	}
@@ -162,9 +162,9 @@ public class FormControl : MonoBehaviour {
 
 	}
 
-	void checkAndCompleteTween(Tweener t){
-		if (t.IsPlaying ()) {
-			t.Complete ();
+	void checkAndCompleteTween(Tweener tween){
+		if (tween.IsPlaying ()) {
+			tween.Complete ();
 		}
 	}
 
@@ -176,8 +176,8 @@ public class FormControl : MonoBehaviour {
 		return;
 	}
 
-	void setImageColor(Image i, Color c){
-		i.color = c;
+	void setImageColor(Image image, Color color){
+		image.color = color;
 	}
 
 

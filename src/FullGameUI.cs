@@ -280,8 +280,8 @@ public class FullGameUI : MonoBehaviour
 
     public void updateOverTypeAndResetRunsPerBall()
     {
-        foreach (var e in runsPerBall_UI)
-            e.text = string.Empty;
+        foreach (var runsText in runsPerBall_UI)
+            runsText.text = string.Empty;
 
         bowlerType.text = FullGameManager.instance.currentBowler;
     }
@@ -311,7 +311,7 @@ public class FullGameUI : MonoBehaviour
     private void updateOC_FirstScreen()
     {
         int i = 0;
-        foreach (var e in bowlerStartScreenUI)
+        foreach (var bowlerScreen in bowlerStartScreenUI)
         {
             i++;
         }
@@ -548,7 +548,7 @@ public class FullGameUI : MonoBehaviour
         }
         else
         {
-            string opponentFielder = "F";
+            string opponentFielder;
             if (currentBowler == "OS")
             {
                 opponentFielder = "LS";

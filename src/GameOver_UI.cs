@@ -273,9 +273,9 @@ public class GameOver_UI : MonoBehaviour {
 		}else {
 			// In career mode the stats come from the first player of the team only, not from team
 			// totals.
-			TeamPlayer currentshowinPansel = FullGameManager.instance.playerTeam.teamPlayers [0];
-			runsValue.text = currentshowinPansel.Game_Runs.ToString ();
-			strikeRateValue.text = ((int)currentshowinPansel.Game_StrikeRate).ToString ();
+			TeamPlayer firstPlayer = FullGameManager.instance.playerTeam.teamPlayers [0];
+			runsValue.text = firstPlayer.Game_Runs.ToString ();
+			strikeRateValue.text = ((int)firstPlayer.Game_StrikeRate).ToString ();
 		}
 	}
 
@@ -370,11 +370,9 @@ public class GameOver_UI : MonoBehaviour {
 		// A value of 3 or more counts as three stars. Zero or a negative value pays nothing and
 		// skips the dictionary lookup.
 		if (starsAchieved >= 3) {
-			LevelCompletionResouceStruct resourceSTR = PlayerManager.instance.levelCompResourceDict [FullGameManager.instance.gameLevel.levelNumber];
-			return resourceSTR.tokens_3_Star;
+			return PlayerManager.instance.levelCompResourceDict [FullGameManager.instance.gameLevel.levelNumber].tokens_3_Star;
 		} else if (starsAchieved == 2) {
-			LevelCompletionResouceStruct resourceSTR = PlayerManager.instance.levelCompResourceDict [FullGameManager.instance.gameLevel.levelNumber];
-			return resourceSTR.tokens_2_Star;
+			return PlayerManager.instance.levelCompResourceDict [FullGameManager.instance.gameLevel.levelNumber].tokens_2_Star;
 		} else if (starsAchieved == 1) {
 			return PlayerManager.instance.levelCompResourceDict [FullGameManager.instance.gameLevel.levelNumber].tokens_1_Star;
 		} else {
@@ -467,8 +465,7 @@ public class GameOver_UI : MonoBehaviour {
 	}
 
 	private void playStarAnimationCT(){
-		int starsAchieved = getStarsAchievedCT ();
-		StartCoroutine (actualStarAnimationCT (starsAchieved));
+		StartCoroutine (actualStarAnimationCT (getStarsAchievedCT ()));
 	}
 
 	private IEnumerator actualStarAnimationCT(int starsAchieved){
@@ -485,7 +482,7 @@ public class GameOver_UI : MonoBehaviour {
 	private int getStarsAchievedCT(){
 		// Stars come from runs over target: 1.0 or more gives 3, 0.7 or more gives 2, 0.4 or more
 		// gives 1. With a target of 150, 105 runs scores 0.7 and earns 2 stars.
-		float performance = (float)FullGameManager.instance.teamRuns / (float)FullGameManager.instance.targetToChase;
+		float performance = (float)FullGameManager.instance.teamRuns / FullGameManager.instance.targetToChase;
 		if (performance >= 1f) {
 			return 3;
 		} else if (performance >= 0.7f) {
@@ -698,39 +695,39 @@ public class GameOver_UI : MonoBehaviour {
 		
 
 	public void event_GameOver(string action){
-		Dictionary<string,string> evenParams = new Dictionary<string, string>();
-		evenParams.Add ("Game_Date", SydaTec.NAZARASDK.Util.getCurrentDate ());
-		evenParams.Add ("Game_Time", SydaTec.NAZARASDK.Util.getCurrentTime ());
-		evenParams.Add ("Game_Version", SydaTec.NAZARASDK.Util.getAppVersion ());
-		evenParams.Add ("User_id", SydaTec.NAZARASDK.Util.getUserId ());
-		evenParams.Add ("Action", action);
-		evenParams.Add ("Level", FullGameManager.instance.gameLevel.levelNumber.ToString());
-		evenParams.Add ("Mode", SuperGameManager.instance.currentGame.ToString());
+		Dictionary<string,string> eventParams = new Dictionary<string, string>();
+		eventParams.Add ("Game_Date", SydaTec.NAZARASDK.Util.getCurrentDate ());
+		eventParams.Add ("Game_Time", SydaTec.NAZARASDK.Util.getCurrentTime ());
+		eventParams.Add ("Game_Version", SydaTec.NAZARASDK.Util.getAppVersion ());
+		eventParams.Add ("User_id", SydaTec.NAZARASDK.Util.getUserId ());
+		eventParams.Add ("Action", action);
+		eventParams.Add ("Level", FullGameManager.instance.gameLevel.levelNumber.ToString());
+		eventParams.Add ("Mode", SuperGameManager.instance.currentGame.ToString());
 		if(SuperGameManager.instance.currentGame == SuperGameManager.GameModes.CHAMPIONS_TROPHY){
-			evenParams.Add ("Difficulty_Level", FullGameManager.instance.gameLevel.difficulty.ToString());
-			evenParams.Add ("OversSelected", FullGameManager.instance.gameLevel.maxOvers.ToString());
-			evenParams.Add ("Runs_Scored", FullGameManager.instance.teamRuns.ToString());
-			evenParams.Add ("OversPlayed", FullGameManager.instance.oversCompleted.ToString());
+			eventParams.Add ("Difficulty_Level", FullGameManager.instance.gameLevel.difficulty.ToString());
+			eventParams.Add ("OversSelected", FullGameManager.instance.gameLevel.maxOvers.ToString());
+			eventParams.Add ("Runs_Scored", FullGameManager.instance.teamRuns.ToString());
+			eventParams.Add ("OversPlayed", FullGameManager.instance.oversCompleted.ToString());
 		}
-		evenParams.Add ("Lifetime_Session_Number", SydaTec.NAZARASDK.Util.getLifeTimeSessionNumber ().ToString ());
-		evenParams.Add ("Lifetime_Day", SydaTec.NAZARASDK.Util.getLifeTimeDay ().ToString ());
-		evenParams.Add ( "Currency", StoreManager.GetBalance (StoreManager.COINS_ITEM_ID).ToString());
-		Analytics.TDLogEvent ("Game_Over", evenParams);
-		Analytics.FlurryLogEvent ("Game_Over", evenParams);
+		eventParams.Add ("Lifetime_Session_Number", SydaTec.NAZARASDK.Util.getLifeTimeSessionNumber ().ToString ());
+		eventParams.Add ("Lifetime_Day", SydaTec.NAZARASDK.Util.getLifeTimeDay ().ToString ());
+		eventParams.Add ( "Currency", StoreManager.GetBalance (StoreManager.COINS_ITEM_ID).ToString());
+		Analytics.TDLogEvent ("Game_Over", eventParams);
+		Analytics.FlurryLogEvent ("Game_Over", eventParams);
 	}
 
 	public void event_Leaderboard(string action){
-		Dictionary<string,string> evenParams = new Dictionary<string, string>();
-		evenParams.Add ("Game_Date", SydaTec.NAZARASDK.Util.getCurrentDate ());
-		evenParams.Add ("Game_Time", SydaTec.NAZARASDK.Util.getCurrentTime ());
-		evenParams.Add ("Game_Version", SydaTec.NAZARASDK.Util.getAppVersion ());
-		evenParams.Add ("User_id", SydaTec.NAZARASDK.Util.getUserId ());
-		evenParams.Add ("Action", action);
-		evenParams.Add ("Scene", "GameScene");
-		evenParams.Add ("Lifetime_Session_Number", SydaTec.NAZARASDK.Util.getLifeTimeSessionNumber ().ToString ());
-		evenParams.Add ("Lifetime_Day", SydaTec.NAZARASDK.Util.getLifeTimeDay ().ToString ());
-		evenParams.Add ( "Currency", StoreManager.GetBalance (StoreManager.COINS_ITEM_ID).ToString());
-		Analytics.TDLogEvent ("Leaderboard", evenParams);
-		Analytics.FlurryLogEvent ("Leaderboard", evenParams);
+		Dictionary<string,string> eventParams = new Dictionary<string, string>();
+		eventParams.Add ("Game_Date", SydaTec.NAZARASDK.Util.getCurrentDate ());
+		eventParams.Add ("Game_Time", SydaTec.NAZARASDK.Util.getCurrentTime ());
+		eventParams.Add ("Game_Version", SydaTec.NAZARASDK.Util.getAppVersion ());
+		eventParams.Add ("User_id", SydaTec.NAZARASDK.Util.getUserId ());
+		eventParams.Add ("Action", action);
+		eventParams.Add ("Scene", "GameScene");
+		eventParams.Add ("Lifetime_Session_Number", SydaTec.NAZARASDK.Util.getLifeTimeSessionNumber ().ToString ());
+		eventParams.Add ("Lifetime_Day", SydaTec.NAZARASDK.Util.getLifeTimeDay ().ToString ());
+		eventParams.Add ( "Currency", StoreManager.GetBalance (StoreManager.COINS_ITEM_ID).ToString());
+		Analytics.TDLogEvent ("Leaderboard", eventParams);
+		Analytics.FlurryLogEvent ("Leaderboard", eventParams);
 	}
 }

@@ -24,7 +24,7 @@ public class IconsManager : MonoBehaviour {
         InAudio.Play (this.gameObject, buttonPress);
     }
 
-    public Sprite getTeamIcon (int IconNumber) {
+    public Sprite getTeamIcon (int iconNumber) {
         return null;
     }
     /// <summary>

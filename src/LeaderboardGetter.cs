@@ -135,7 +135,7 @@ public class LeaderboardGetter : MonoBehaviour
 	}
 
 	/// <summary>
-	/// If username is downlaoded after the text is set, we need to reload the text. This function gets triggered is username is downloaded
+	/// If username is downloaded after the text is set, we need to reload the text. This function gets triggered if username is downloaded
 	/// </summary>
 	private void SocialFeatures_onUsernameLoad()
 	{
@@ -454,14 +454,14 @@ public class LeaderboardGetter : MonoBehaviour
 
 		// Needs at least as many rows as scores. Every filled row also stores the player's score,
 		// so any row can recognise itself as the player.
-		IScore[] allTimeScores = leaderboardScoreData.Scores;
+		IScore[] scores = leaderboardScoreData.Scores;
 		IScore playerScore = leaderboardScoreData.PlayerScore;
 
-		for(int i = 0; i < allTimeScores.Length; i++)
+		for(int i = 0; i < scores.Length; i++)
 		{
-			leaderboardEntry[i].rankString[leaderboardNumber] = allTimeScores[i].rank.ToString();
-			leaderboardEntry[i].scoreString[leaderboardNumber] = allTimeScores[i].formattedValue;
-			leaderboardEntry[i].userIdString[leaderboardNumber] = allTimeScores[i].userID;
+			leaderboardEntry[i].rankString[leaderboardNumber] = scores[i].rank.ToString();
+			leaderboardEntry[i].scoreString[leaderboardNumber] = scores[i].formattedValue;
+			leaderboardEntry[i].userIdString[leaderboardNumber] = scores[i].userID;
 
 			leaderboardEntry[i].rankString_Player[leaderboardNumber] = playerScore.rank.ToString();
 			leaderboardEntry[i].scoreString_Player[leaderboardNumber] = playerScore.formattedValue;

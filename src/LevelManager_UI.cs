@@ -178,9 +178,9 @@ public class LevelManager_UI : MonoBehaviour
 
     public void unlockAllLevels()
     {
-        foreach(LevelObjectUI l in levelObjects)
+        foreach(LevelObjectUI levelObject in levelObjects)
         {
-            l.unlockLevel();
+            levelObject.unlockLevel();
         }
     }
 
@@ -192,9 +192,9 @@ public class LevelManager_UI : MonoBehaviour
     public void getTotalStars()
     {
         totalStarCount = 0;
-        foreach(LevelObjectUI l in levelObjects)
+        foreach(LevelObjectUI levelObject in levelObjects)
         {
-            totalStarCount += l.getStarsAchieved();
+            totalStarCount += levelObject.getStarsAchieved();
         }
 
         starsAchievedText.text = totalStarCount.ToString();
@@ -250,7 +250,7 @@ public class LevelManager_UI : MonoBehaviour
         
     }
 
-    Tweener t;
+    Tweener lockedMsgRiseTween;
 
     public void playLockedAnimation(Vector2 startPos)
     {
@@ -261,13 +261,13 @@ public class LevelManager_UI : MonoBehaviour
 
         // A tween still rising from an earlier tap is killed before a new one starts, so the
         // message moves from the new position only.
-        if(t != null && t.IsPlaying())
+        if(lockedMsgRiseTween != null && lockedMsgRiseTween.IsPlaying())
         {
-            t.Kill();
+            lockedMsgRiseTween.Kill();
         }
 
         // The message rises 70 units over 1.5 seconds, with positions snapped to whole numbers.
-        t = lockedMsg.DOAnchorPosY(startPos.y + 70f, 1.5f, true).SetEase(Ease.OutExpo);
+        lockedMsgRiseTween = lockedMsg.DOAnchorPosY(startPos.y + 70f, 1.5f, true).SetEase(Ease.OutExpo);
 
         lockedMsgSequence.Restart(true);
     }

@@ -93,17 +93,17 @@ public class LevelObjectUI : MonoBehaviour
     {
         int starsAchieved = getStarsAchieved();
 
-        // loop runs 1 to 3 against starHolder[0..2], so starHolder needs at least three entries.
+        // starNumber runs 1 to 3 against starHolder[0..2], so starHolder needs at least three entries.
         // With 2 stars, slots 0 and 1 show success and slot 2 shows fail.
-        for (int loop = 1; loop < 4; loop++)
+        for (int starNumber = 1; starNumber < 4; starNumber++)
         {
-            if(loop <= starsAchieved)
+            if(starNumber <= starsAchieved)
             {
-                starHolder[loop-1].sprite = successImage;
+                starHolder[starNumber-1].sprite = successImage;
             }
             else
             {
-                starHolder[loop - 1].sprite = failImage;
+                starHolder[starNumber - 1].sprite = failImage;
             }
         }
 

@@ -111,19 +111,19 @@ public class PauseMenu_UI : MonoBehaviour
 	/// Sets the folder volume to 1 or 0 and saves the choice at once, so it survives the app being
 	/// killed.
 	/// </summary>
-	void volumeToggle (bool isOn, InAudioNode node, string PlayerPrefsString)
+	void volumeToggle (bool isOn, InAudioNode node, string playerPrefsKey)
 	{
 		if (isOn)
         {
 			InAudio.SetVolumeForAudioFolder (node, 1f);
 
-			PlayerPrefs.SetInt (PlayerPrefsString, 1);
+			PlayerPrefs.SetInt (playerPrefsKey, 1);
 		}
         else
         {
 			InAudio.SetVolumeForAudioFolder (node, 0f);
 
-			PlayerPrefs.SetInt (PlayerPrefsString, 0);
+			PlayerPrefs.SetInt (playerPrefsKey, 0);
 		}
 
 		PlayerPrefs.Save ();

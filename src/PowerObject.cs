@@ -22,10 +22,10 @@ public class PowerObject : MonoBehaviour
 /// Any value other than 1 or 2 selects the third power-up at normal speed. Both arrays must hold at
 /// least three entries.
 /// </summary>
-public void showPowerup(int i)
+public void showPowerup(int powerupNumber)
     {
         powerupsHolder.SetActive(true);
-        if(i == 1)
+        if(powerupNumber == 1)
         {
         powerups1[0].SetActive(true);     
         powerups1[1].SetActive(false);
@@ -40,7 +40,7 @@ public void showPowerup(int i)
 
 
         }
-        else if(i == 2)
+        else if(powerupNumber == 2)
         {
         powerups1[0].SetActive(false);     
         powerups1[1].SetActive(true);

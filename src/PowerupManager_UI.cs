@@ -34,9 +34,9 @@ public class PowerupManager_UI : MonoBehaviour
 
 		// The tweens are built paused and kept alive so they can be restarted on every delivery; a
 		// killed tween could not be restarted.
-		hideTween_SuperShot = (Tweener) superShotRT.DOAnchorPosY (-130, 0.2f).Pause().SetAutoKill (false);
-		hideTween_SwingAssist = (Tweener) swingAssistRT.DOAnchorPosY (-130, 0.2f).Pause().SetAutoKill (false);
-		hideTween_BounceAssist = (Tweener) bounceAssistRT.DOAnchorPosY (-130, 0.2f).Pause().SetAutoKill (false);
+		hideTween_SuperShot = superShotRT.DOAnchorPosY (-130, 0.2f).Pause().SetAutoKill (false);
+		hideTween_SwingAssist = swingAssistRT.DOAnchorPosY (-130, 0.2f).Pause().SetAutoKill (false);
+		hideTween_BounceAssist = bounceAssistRT.DOAnchorPosY (-130, 0.2f).Pause().SetAutoKill (false);
 
 		// Only in career mode is the whole bar disabled below level 5; other modes keep it at its
 		// scene state.
