@@ -145,14 +145,14 @@ public class Team_SquadList : MonoBehaviour {
 
         tempStyle = BowlingStyle.FAST;
 
-        int maxOvers = 1;
-        int ovesBowled = 1;
+        int hairColor = 1;
+        int facialHairColor = 1;
         // The randomly drawn boolean and Range arguments each take one independent draw, and
         // Range(1, 4) gives 1 to 3.
         return new TeamPlayer(generateFirstName(), generateLastName(),
             generateRandomNationality(), generateRandomNationality(), PlayerRole.BATSMAN, true, 1f, 4,
-             (UnityEngine.Random.value > 0.5f) ? true : false, maxOvers, ovesBowled, UnityEngine.Random.Range(1, 4), getRandomHairStyle(),
-            (UnityEngine.Random.value > 0.5f) ? true : false, (UnityEngine.Random.value > 0.5f) ? true : false, (UnityEngine.Random.value > 0.5f)?true:false, (UnityEngine.Random.value > 0.5f) ? true : false, tempStyle);
+             UnityEngine.Random.value > 0.5f, hairColor, facialHairColor, UnityEngine.Random.Range(1, 4), getRandomHairStyle(),
+            UnityEngine.Random.value > 0.5f, UnityEngine.Random.value > 0.5f, UnityEngine.Random.value > 0.5f, UnityEngine.Random.value > 0.5f, tempStyle);
     }
     /// <summary>
     /// Alternates on every call, starting with true, because the flag starts false.

@@ -321,9 +321,9 @@ public class KitColor : MonoBehaviour
 	/// beard objects are not touched, so they keep whatever the previous batsman left active. Hair
 	/// and skin colours are applied in both branches.
 	/// </summary>
-	public void setBatsmanFeatures(TeamPlayer b)
+	public void setBatsmanFeatures(TeamPlayer batsman)
 	{
-		if (b.FirstName.Equals("Virat"))
+		if (batsman.FirstName.Equals("Virat"))
 		{
 			activateDeactivateGameObject(heads_Striker, 0);
 		}
@@ -332,48 +332,48 @@ public class KitColor : MonoBehaviour
 			activateDeactivateGameObject(heads_Striker, 1);
 			// hairStyleNumber is an index into the list. A value outside 0..Count-1 leaves every
 			// hair style hidden and throws nothing.
-			activateDeactivateGameObject(hairSyleObjects_Batsman, b.hairStyleNumber);
+			activateDeactivateGameObject(hairSyleObjects_Batsman, batsman.hairStyleNumber);
 			// Only element 0 of the moustache and beard lists is ever toggled. The lists must be
 			// non-empty or this throws.
-			moustacheObjects_Batsman[0].SetActive(b.hasMoustache);
-			beardObjects_Batsman[0].SetActive(b.hasBeard);
+			moustacheObjects_Batsman[0].SetActive(batsman.hasMoustache);
+			beardObjects_Batsman[0].SetActive(batsman.hasBeard);
 		}
-		hairColor_Batsman.sharedMaterials[0].color = CommonMethods.hairColors(b.hairColor);
+		hairColor_Batsman.sharedMaterials[0].color = CommonMethods.hairColors(batsman.hairColor);
 		// Batsman skin is material slot 2, while the bowler's is slot 0. The slot depends on each
 		// model's material order, so reordering materials in the mesh breaks these writes.
-		skinColor_Batsman.sharedMaterials[2].color = CommonMethods.skinColors(b.skinColor);
+		skinColor_Batsman.sharedMaterials[2].color = CommonMethods.skinColors(batsman.skinColor);
 	}
 
 	/// <summary>
 	/// This mirrors setBatsmanFeatures for the non-striker model and must be kept in step with it.
 	/// </summary>
-	public void setNonStrikerFeatures(TeamPlayer b)
+	public void setNonStrikerFeatures(TeamPlayer nonStriker)
 	{
-		if (b.FirstName.Equals("Virat"))
+		if (nonStriker.FirstName.Equals("Virat"))
 		{
 			activateDeactivateGameObject(heads_NonStriker, 0);
 		}
 		else
 		{
 			activateDeactivateGameObject(heads_NonStriker, 1);
-			activateDeactivateGameObject(hairSyleObjects_NonStriker, b.hairStyleNumber);
-			moustacheObjects_NonStriker[0].SetActive(b.hasMoustache);
-			beardObjects_NonStriker[0].SetActive(b.hasBeard);
+			activateDeactivateGameObject(hairSyleObjects_NonStriker, nonStriker.hairStyleNumber);
+			moustacheObjects_NonStriker[0].SetActive(nonStriker.hasMoustache);
+			beardObjects_NonStriker[0].SetActive(nonStriker.hasBeard);
 		}
-		hairColor_NonStriker.sharedMaterials[0].color = CommonMethods.hairColors(b.hairColor);
-		skinColor_NonStriker.sharedMaterials[2].color = CommonMethods.skinColors(b.skinColor);
+		hairColor_NonStriker.sharedMaterials[0].color = CommonMethods.hairColors(nonStriker.hairColor);
+		skinColor_NonStriker.sharedMaterials[2].color = CommonMethods.skinColors(nonStriker.skinColor);
 	}
 
 	/// <summary>
 	/// The bowler has no head list or name check, so every player gets the same head here.
 	/// </summary>
-	public void setBowlerFeatures(TeamPlayer b)
+	public void setBowlerFeatures(TeamPlayer bowler)
 	{
-		activateDeactivateGameObject(hairSyleObjects_Bowler, b.hairStyleNumber);
-		moustacheObjects_Bowler[0].SetActive(b.hasMoustache);
-		beardObjects_Bowler[0].SetActive(b.hasBeard);
-		hairColor_Bowler.sharedMaterials[0].color = CommonMethods.hairColors(b.hairColor);
-		skinColor_Bowler.sharedMaterials[0].color = CommonMethods.skinColors(b.skinColor);
+		activateDeactivateGameObject(hairSyleObjects_Bowler, bowler.hairStyleNumber);
+		moustacheObjects_Bowler[0].SetActive(bowler.hasMoustache);
+		beardObjects_Bowler[0].SetActive(bowler.hasBeard);
+		hairColor_Bowler.sharedMaterials[0].color = CommonMethods.hairColors(bowler.hairColor);
+		skinColor_Bowler.sharedMaterials[0].color = CommonMethods.skinColors(bowler.skinColor);
 	}
 
 	/// <summary>
@@ -428,9 +428,9 @@ public class KitColor : MonoBehaviour
 	/// Only 1 selects the primary colour; any other value, including 0, returns the secondary
 	/// colour.
 	/// </summary>
-	private Color primarySecondaryAllocator(int i)
+	private Color primarySecondaryAllocator(int colorChoice)
 	{
-		if (i == 1)
+		if (colorChoice == 1)
 		{
 			return primaryColor;
 		}

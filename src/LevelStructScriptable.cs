@@ -280,12 +280,9 @@ public class LevelMaker{
 
 	public int getTargetForCT(int maxOvers, int difficulty){
 		
-		int target = 0;
-
 		// Random.Range with ints excludes the upper bound, so this gives 10 to 15 runs per over,
 		// e.g. 20 overs gives a target from 200 to 300. Zero overs gives a target of zero.
-		target = maxOvers * Random.Range (10, 16);
-		return target;
+		return maxOvers * Random.Range (10, 16);
 	}
 
 	public override string ToString (){

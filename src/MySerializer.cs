@@ -24,9 +24,9 @@ using UnityEngine;
 
         {
 
-            string file = Application.persistentDataPath;
+            string folder = Application.persistentDataPath;
             
-            if (File.Exists(file + "/" + filename))
+            if (File.Exists(folder + "/" + filename))
             {
                 Debug.LogWarning("Save file found");
 
@@ -36,7 +36,7 @@ using UnityEngine;
                     // Any type the binder rejects throws inside the try, so Load returns null
                     // rather than a partial object.
                     bf.Binder = new SaveDataBinder(typeof(MySerializer).Assembly);
-                    using FileStream fs = File.Open(file + "/" + filename, FileMode.Open);
+                    using FileStream fs = File.Open(folder + "/" + filename, FileMode.Open);
                     T data = bf.Deserialize(fs) as T;
                     fs.Close();
                     return data;
@@ -55,10 +55,10 @@ using UnityEngine;
         //Method to save data to the storage
         public static void Save<T>(string filename, T data) where T : class
         {
-            string file = Application.persistentDataPath;
+            string folder = Application.persistentDataPath;
             
             BinaryFormatter bf = new BinaryFormatter();
-            using FileStream fs = File.Create(file + "/" + filename);
+            using FileStream fs = File.Create(folder + "/" + filename);
             bf.Serialize(fs, data);
             fs.Close();
         }

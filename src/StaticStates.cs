@@ -169,7 +169,7 @@ public class StaticStates : MonoBehaviour
 	/// </summary>
 	public IEnumerator playArcade()
 	{
-      string s = player.playerName;
+      string playerName = player.playerName;
 
         // Primary and secondary lists are paired by index, so both must keep the same length and
         // order.
@@ -229,7 +229,7 @@ public class StaticStates : MonoBehaviour
 	/// </summary>
 	public IEnumerator playChallengeSend(){
        
-        string s = player.playerName;
+        string playerName = player.playerName;
 
         List<int> opponentPrimaryColor = new List<int>();
         opponentPrimaryColor.Add(2);
@@ -283,7 +283,7 @@ public class StaticStates : MonoBehaviour
 	public IEnumerator playChallengeAccept()
 	{
 		
-        string s = player.playerName;
+        string playerName = player.playerName;
 
         List<int> opponentPrimaryColor = new List<int>();
         opponentPrimaryColor.Add(2);
@@ -416,10 +416,7 @@ public class StaticStates : MonoBehaviour
 		}
 		else
 		{
-			PlayerData playerOld = new PlayerData();
-
-
-			playerOld = MySerializer.Load<PlayerData>("PlayerData.dat"); // load the file
+			PlayerData playerOld = MySerializer.Load<PlayerData>("PlayerData.dat"); // load the file
 
 			if (playerOld == null)
 				Debug.LogWarning("PlayerOld is null and the source of all problems");

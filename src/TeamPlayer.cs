@@ -305,7 +305,7 @@ public class TeamPlayer
         if (ballsFaced == 0)        //dividing by zero gives error so if ballsfaced is zero strike rate will be 0 at start of match
             return 0;
         // Float division keeps fractions. Example: 45 runs from 30 balls gives 150.
-        return (100f*(((float)runs / (float)ballsFaced)));
+        return (100f*(((float)runs / ballsFaced)));
     }
 
 

@@ -9,10 +9,10 @@ namespace SydaTec
 		{
 				public static AndroidJavaObject getHashMapFromDictionary (Dictionary<string,string> parameters)
 				{
-						AndroidJavaObject hm = new AndroidJavaObject ("java.util.HashMap");
+						AndroidJavaObject hashMap = new AndroidJavaObject ("java.util.HashMap");
 						// The put method ID is looked up once, outside the loop. It uses the
 						// Object signature because put is called through raw JNI.
-						IntPtr method_Put = AndroidJNIHelper.GetMethodID (hm.GetRawClass (), "put", "(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;");
+						IntPtr putMethod = AndroidJNIHelper.GetMethodID (hashMap.GetRawClass (), "put", "(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;");
 
 						// One argument array is reused for every entry and overwritten before each
 						// put.
@@ -20,39 +20,39 @@ namespace SydaTec
 						foreach (KeyValuePair<string,string> kvp in parameters) {
 								// The using blocks free the C# wrappers after each put. The
 								// HashMap keeps its own reference to each key and value.
-								using (var k = new AndroidJavaObject ("java.lang.String", kvp.Key)) {
-										using (var v = new AndroidJavaObject ("java.lang.String", kvp.Value)) {
-												args [0] = k;
-												args [1] = v;
-												AndroidJNI.CallObjectMethod (hm.GetRawObject (),
-														method_Put, AndroidJNIHelper.CreateJNIArgArray (args));
+								using (var key = new AndroidJavaObject ("java.lang.String", kvp.Key)) {
+										using (var value = new AndroidJavaObject ("java.lang.String", kvp.Value)) {
+												args [0] = key;
+												args [1] = value;
+												AndroidJNI.CallObjectMethod (hashMap.GetRawObject (),
+														putMethod, AndroidJNIHelper.CreateJNIArgArray (args));
 										}
 								}
 						}
-						return hm;
+						return hashMap;
 				}
 
 				public static AndroidJavaObject getHashMapFromDictionaryObject(Dictionary<string,object> parameters){
 					
-					AndroidJavaObject hm = new AndroidJavaObject ("java.util.HashMap");
-					IntPtr method_Put = AndroidJNIHelper.GetMethodID (hm.GetRawClass (), "put", "(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;");
+					AndroidJavaObject hashMap = new AndroidJavaObject ("java.util.HashMap");
+					IntPtr putMethod = AndroidJNIHelper.GetMethodID (hashMap.GetRawClass (), "put", "(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;");
 
 
 					object[] args = new object[2];
 					foreach (KeyValuePair<string,object> kvp in parameters) {
-						using (var k = new AndroidJavaObject ("java.lang.String", kvp.Key+string.Empty)) {
-							using (var v = GenerateObjectForAndroid(kvp.Value)) {
-									args [0] = k;
-									args [1] = v;
-									AndroidJNI.CallObjectMethod (hm.GetRawObject (),
-										method_Put, AndroidJNIHelper.CreateJNIArgArray (args));
+						using (var key = new AndroidJavaObject ("java.lang.String", kvp.Key+string.Empty)) {
+							using (var value = GenerateObjectForAndroid(kvp.Value)) {
+									args [0] = key;
+									args [1] = value;
+									AndroidJNI.CallObjectMethod (hashMap.GetRawObject (),
+										putMethod, AndroidJNIHelper.CreateJNIArgArray (args));
 								}
 						}
 					}
-					return hm;
+					return hashMap;
 				}
 				static Dictionary<Type,string> androidClassTable;
-				static AndroidJavaObject GenerateObjectForAndroid(object v){
+				static AndroidJavaObject GenerateObjectForAndroid(object value){
 					if(androidClassTable==null){
 						androidClassTable = new Dictionary<Type, string>();
 						androidClassTable[typeof(string)]="java.lang.String";
@@ -64,8 +64,8 @@ namespace SydaTec
 					}
 					// Only the six mapped types work. Any other type throws KeyNotFoundException,
 					// and a null value throws at GetType.
-					string className = androidClassTable[v.GetType()];
-					return new AndroidJavaObject (className,v);
+					string className = androidClassTable[value.GetType()];
+					return new AndroidJavaObject (className,value);
 				}
 				public static AndroidJavaObject getArrayListFromList (List<string> parameters)
 				{
@@ -85,18 +85,18 @@ namespace SydaTec
 						return arrayList;
 				}
 
-				public static Dictionary<string,string> getDictionaryFromHashMap (AndroidJavaObject hm)
+				public static Dictionary<string,string> getDictionaryFromHashMap (AndroidJavaObject hashMap)
 				{
 
 						Dictionary<string,string> dict = new Dictionary<string, string> ();
 						// A null map returns an empty dictionary, so callers never get null.
-						if (hm == null) {
+						if (hashMap == null) {
 								return dict;
 						}
 
 
 						// get the Iterator for the HashMap; its wrappers are freed once the keys are read
-						using AndroidJavaObject keySet = hm.Call<AndroidJavaObject> ("keySet");
+						using AndroidJavaObject keySet = hashMap.Call<AndroidJavaObject> ("keySet");
 						using AndroidJavaObject iter = keySet.Call<AndroidJavaObject> ("iterator");  
 
 						if (iter == null) {
@@ -107,7 +107,7 @@ namespace SydaTec
 								string key = iter.Call<string> ("next");
 								// Values are read back as Java Strings. Each entry costs one next
 								// call and one get call.
-								string val = hm.Call<string> ("get", key);
+								string val = hashMap.Call<string> ("get", key);
 								dict.Add (key, val);
 						}
 						return dict;
@@ -126,8 +126,8 @@ namespace SydaTec
 								                                stringClass, values.Length);
 
 						for (int i = 0; i < values.Length; ++i) {
-								using (var s = new AndroidJavaObject ("java.lang.String", values [i])) {
-										arrayClass.CallStatic ("set", arrayObject, i, s);
+								using (var javaString = new AndroidJavaObject ("java.lang.String", values [i])) {
+										arrayClass.CallStatic ("set", arrayObject, i, javaString);
 								}
 						}
 
@@ -148,7 +148,7 @@ namespace SydaTec
 						// Every slot starts as the empty-string element and the loop overwrites
 						// each one, so a 3-element input fills slots 0, 1 and 2 with its own
 						// strings.
-						IntPtr stringArray = AndroidJNI.NewObjectArray ((int)array.Length, arrayClass, initialElement);
+						IntPtr stringArray = AndroidJNI.NewObjectArray (array.Length, arrayClass, initialElement);
 
 						for (int i = 0; i < array.Length; i++)
 

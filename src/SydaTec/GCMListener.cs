@@ -12,7 +12,7 @@ namespace SydaTec
         /// <summary>
         /// The bundle argument is received but never read, so only type and sender are logged.
         /// </summary>
-        public void onNotificationRecieved(string type, string senderId, AndroidJavaObject b) {
+        public void onNotificationRecieved(string type, string senderId, AndroidJavaObject bundle) {
 			Debug.Log("GCMListener type:"+type+" senderId:"+senderId);
 
         }
